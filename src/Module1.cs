@@ -1,0 +1,1150 @@
+using System.Runtime.InteropServices;
+using System.Runtime.CompilerServices;
+
+internal partial class Module1
+{
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool bqb(std.bt* self, std.bt* _Right)
+    {
+        // Compares only the first int of each argument; later bytes never affect the result.
+        return *(int*)(self) == *(int*)(_Right);
+    }
+    internal static unsafe sbyte* bqc(std.bg* self)
+    {
+        // Reinterprets the first int of self as a pointer.
+        return (sbyte*)(*(int*)(self));
+    }
+    internal static unsafe sbyte* bqe(std.bt* self)
+    {
+        return (sbyte*)(*(int*)(self));
+    }
+    internal static unsafe int* bqf(int* arg)
+    {
+        return arg;
+    }
+    internal static float bqi(float v)
+    {
+        return v;
+    }
+    /// <summary>
+    /// Zeroes four doubles, 32 bytes from self.
+    /// </summary>
+    internal static unsafe cv.jp* apa(cv.jp* self)
+    {
+        *(double*)(self) = 0.0;
+        *(double*)((int)self+8) = 0.0;
+        *(double*)((int)self+16) = 0.0;
+        *(double*)((int)self+24) = 0.0;
+        return self;
+    }
+    internal static double bqj(double v)
+    {
+        return v;
+    }
+    /// <summary>
+    /// vals must hold at least two floats.
+    /// </summary>
+    internal static unsafe cv.kp* bqk(cv.kp* self, float* vals)
+    {
+        *(float*)(self) = *(float*)(vals);
+        *(float*)((int)self+4) = *(float*)((int)vals+4);
+        return self;
+    }
+    internal static unsafe cv.kp* bqk(cv.kp* self, float v0, float v1)
+    {
+        *(float*)(self) = v0;
+        *(float*)((int)self+4) = v1;
+        return self;
+    }
+    internal static unsafe cv.kr* bql(cv.kr* self)
+    {
+        *(float*)(self) = 0F;
+        *(float*)((int)self+4) = 0F;
+        *(float*)((int)self+8) = 0F;
+        *(float*)((int)self+12) = 0F;
+        return self;
+    }
+    internal static unsafe cv.kh* aqo(cv.kh* self, float v0, float v1, float v2)
+    {
+        *(float*)(self) = v0;
+        *(float*)((int)self+4) = v1;
+        *(float*)((int)self+8) = v2;
+        return self;
+    }
+    /// <summary>
+    /// Copies all nine floats, 36 bytes, so vals must hold at least nine.
+    /// </summary>
+    internal static unsafe cv.tj* bqm(cv.tj* self, float* vals)
+    {
+        *(float*)(self) = *(float*)(vals);
+        *(float*)((int)self+4) = *(float*)((int)vals+4);
+        *(float*)((int)self+8) = *(float*)((int)vals+8);
+        *(float*)((int)self+12) = *(float*)((int)vals+12);
+        *(float*)((int)self+16) = *(float*)((int)vals+16);
+        *(float*)((int)self+20) = *(float*)((int)vals+20);
+        *(float*)((int)self+24) = *(float*)((int)vals+24);
+        *(float*)((int)self+28) = *(float*)((int)vals+28);
+        *(float*)((int)self+32) = *(float*)((int)vals+32);
+        return self;
+    }
+    /// <summary>
+    /// Sets all nine entries of the 3x3 matrix to zero.
+    /// </summary>
+    internal static unsafe cv.tj* bqm(cv.tj* self)
+    {
+        *(float*)((int)self) = 0F;
+        *(float*)((int)self+4) = 0F;
+        *(float*)((int)self+8) = 0F;
+        *(float*)((int)self+12) = 0F;
+        *(float*)((int)self+16) = 0F;
+        *(float*)((int)self+20) = 0F;
+        *(float*)((int)self+24) = 0F;
+        *(float*)((int)self+28) = 0F;
+        *(float*)((int)self+32) = 0F;
+        return self;
+    }
+    /// <summary>
+    /// Sets all nine entries of the 3x3 matrix to zero.
+    /// </summary>
+    internal static unsafe cv.tj* bqn(cv.tj* self)
+    {
+        *(float*)(self) = 0F;
+        *(float*)((int)self+4) = 0F;
+        *(float*)((int)self+8) = 0F;
+        *(float*)((int)self+12) = 0F;
+        *(float*)((int)self+16) = 0F;
+        *(float*)((int)self+20) = 0F;
+        *(float*)((int)self+24) = 0F;
+        *(float*)((int)self+28) = 0F;
+        *(float*)((int)self+32) = 0F;
+        return self;
+    }
+    /// <summary>
+    /// Returns the address of entry (i, j) in a row-major 3x3 float matrix, 4*(i*3+j) bytes in. (1,
+    /// 2) gives byte 20, the sixth float. Neither index is range-checked, so values outside 0..2
+    /// address memory outside the matrix.
+    /// </summary>
+    internal static unsafe float* bqo(cv.tj* self, int i, int j)
+    {
+        return (float*)(4 * (i * 3 + j) + (int)self);
+    }
+    /// <summary>
+    /// Same addressing as bqo.
+    /// </summary>
+    internal static unsafe float* ckm(cv.tj* self, int i, int j)
+    {
+        return (float*)(4 * (i * 3 + j) + (int)self);
+    }
+    /// <summary>
+    /// vals must hold at least four ints.
+    /// </summary>
+    internal static unsafe cv.tn* bqq(cv.tn* self, int* vals)
+    {
+        *(int*)(self) = *(int*)(vals);
+        *(int*)((int)self+4) = *(int*)((int)vals+4);
+        *(int*)((int)self+8) = *(int*)((int)vals+8);
+        *(int*)((int)self+12) = *(int*)((int)vals+12);
+        return self;
+    }
+    internal static unsafe cv.tk* bqs(cv.tk* self, float @_x, float @_y, float @_z)
+    {
+        *(float*)(self) = @_x;
+        *(float*)((int)self+4) = @_y;
+        *(float*)((int)self+8) = @_z;
+        return self;
+    }
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool bqv(std.gm* _Left, std.gm* _Right)
+    {
+        // Returns true for any arguments; neither argument is read.
+        return true;
+    }
+    /// <summary>
+    /// Copies *val into *ptr when ptr is non-null. A null ptr writes nothing but still counts as
+    /// constructed. If the copy throws, the finally block calls delete(original, ptr) and the
+    /// exception continues.
+    /// </summary>
+    internal static unsafe void bqx(std.hb* allocator, int* ptr, int* val)
+    {
+        int* original = ptr;
+        var constructed = false;
+        try
+        {
+            if (ptr != null) {
+                *ptr = *val;
+            }
+            // Set only after the copy completes, so delete runs only on the exceptional path.
+            constructed = true;
+        }
+        finally
+        {
+            if (!constructed) {
+                delete(original, ptr);
+            }
+        }
+        
+    }
+    internal static unsafe int* bqy(int* arg)
+    {
+        return arg;
+    }
+    /// <summary>
+    /// Same construct-and-clean-up pattern as bqx.
+    /// </summary>
+    internal static unsafe void bqz(std.hb* allocator, int* ptr, int* val)
+    {
+        int* original = ptr;
+        var constructed = false;
+        try
+        {
+            if (ptr != null) {
+                *ptr = *val;
+            }
+            constructed = true;
+        }
+        finally
+        {
+            if (!constructed) {
+                delete(original, ptr);
+            }
+        }
+        
+    }
+    internal static unsafe int* bra(int* arg)
+    {
+        return arg;
+    }
+    /// <summary>
+    /// Same copy as bqx but without the cleanup path. A fault during the copy propagates with no
+    /// call to delete.
+    /// </summary>
+    internal static unsafe void brb(std.hb* allocator, int* ptr, int* val)
+    {
+        if (ptr != null) {
+            *ptr = *val;
+        }
+        
+    }
+    internal static unsafe void brc(std.hb* allocator, int* ptr)
+    {
+    }
+    /// <summary>
+    /// Neither pointer is read. The returned tag carries no data beyond its type.
+    /// </summary>
+    internal static unsafe std._Scalar_ptr_iterator_tag brd(int* first, int* last)
+    {
+        std._Scalar_ptr_iterator_tag ret = default(std._Scalar_ptr_iterator_tag);
+        return ret;
+    }
+    internal static unsafe int* bmz(int* _First, int* _Last, int* _Dest, std._Scalar_ptr_iterator_tag tag)
+    {
+        // Addresses pass through int, so this arithmetic holds only where pointers fit in 32 bits.
+        // The span is rounded down to whole 4-byte ints: 0x1000 to 0x100C gives 12 bytes, or three
+        // ints. An empty range copies nothing and returns _Dest.
+        uint byteCount = (uint)(((int)_Last - (int)_First) >> 2 << 2);
+        // memmove rather than memcpy, so the source and destination ranges may overlap.
+        memmove((void*)_Dest, (void*)_First, byteCount);
+        // Returns the position just past the last int written.
+        return (int*)((int)_Dest + (int)byteCount);
+    }
+    internal static unsafe cv.jw* brf(cv.jw* arg)
+    {
+        return arg;
+    }
+    /// <summary>
+    /// Copies four floats into ptr under the same cleanup rule as bqx.
+    /// </summary>
+    internal static unsafe void brg(std.qu* allocator, cv.jw* ptr, cv.jw* val)
+    {
+        cv.jw* original = ptr;
+        var constructed = false;
+        try
+        {
+            if (ptr != null) {
+                *(float*)(ptr) = *(float*)(val);
+                *(float*)((int)ptr+4) = *(float*)((int)val+4);
+                *(float*)((int)ptr+8) = *(float*)((int)val+8);
+                *(float*)((int)ptr+12) = *(float*)((int)val+12);
+            }
+            constructed = true;
+        }
+        finally
+        {
+            if (!constructed) {
+                delete(original, ptr);
+            }
+        }
+        
+    }
+    internal static unsafe cv.jw* brh(cv.jw* arg)
+    {
+        return arg;
+    }
+    internal static unsafe void bri(std.qu* allocator, cv.jw* ptr, cv.jw* val)
+    {
+        cv.jw* original = ptr;
+        var constructed = false;
+        try
+        {
+            if (ptr != null) {
+                *(float*)(ptr) = *(float*)(val);
+                *(float*)((int)ptr+4) = *(float*)((int)val+4);
+                *(float*)((int)ptr+8) = *(float*)((int)val+8);
+                *(float*)((int)ptr+12) = *(float*)((int)val+12);
+            }
+            constructed = true;
+        }
+        finally
+        {
+            if (!constructed) {
+                delete(original, ptr);
+            }
+        }
+        
+    }
+    internal static unsafe Answer_* brk(Answer_* arg)
+    {
+        return arg;
+    }
+    internal static unsafe Answer_* brm(Answer_* arg)
+    {
+        return arg;
+    }
+    /// <summary>
+    /// Copies two ints into ptr under the same cleanup rule as bqx.
+    /// </summary>
+    internal static unsafe void bro(std.re* allocator, cv.jq* ptr, cv.jq* val)
+    {
+        cv.jq* original = ptr;
+        var constructed = false;
+        try
+        {
+            if (ptr != null) {
+                *(int*)(ptr) = *(int*)(val);
+                *(int*)((int)ptr+4) = *(int*)((int)val+4);
+            }
+            constructed = true;
+        }
+        finally
+        {
+            if (!constructed) {
+                delete(original, ptr);
+            }
+        }
+        
+    }
+    internal static unsafe std.na* brp(std.na* arg)
+    {
+        return arg;
+    }
+    /// <summary>
+    /// axj fills ptr from val. If axj throws, delete(original, ptr) runs before the exception
+    /// continues.
+    /// </summary>
+    internal static unsafe void brq(std.rj* allocator, std.na* ptr, std.na* val)
+    {
+        std.na* original = ptr;
+        var constructed = false;
+        try
+        {
+            if (ptr != null) {
+                axj((std.na*)ptr,(std.na*)val);
+            }
+            constructed = true;
+        }
+        finally
+        {
+            if (!constructed) {
+                delete(original, ptr);
+            }
+        }
+        
+    }
+    internal static unsafe std.na* brr(std.na* arg)
+    {
+        return arg;
+    }
+    internal static unsafe void brs(std.rj* allocator, std.na* ptr, std.na* val)
+    {
+        std.na* original = ptr;
+        var constructed = false;
+        try
+        {
+            if (ptr != null) {
+                axj((std.na*)ptr,(std.na*)val);
+            }
+            constructed = true;
+        }
+        finally
+        {
+            if (!constructed) {
+                delete(original, ptr);
+            }
+        }
+        
+    }
+    internal static unsafe cv.qk* brt(cv.qk* arg)
+    {
+        return arg;
+    }
+    /// <summary>
+    /// Copies four ints into ptr under the same cleanup rule as bqx.
+    /// </summary>
+    internal static unsafe void bru(std.ro* allocator, cv.qk* ptr, cv.qk* val)
+    {
+        cv.qk* original = ptr;
+        var constructed = false;
+        try
+        {
+            if (ptr != null) {
+                *(int*)(ptr) = *(int*)(val);
+                *(int*)((int)ptr+4) = *(int*)((int)val+4);
+                *(int*)((int)ptr+8) = *(int*)((int)val+8);
+                *(int*)((int)ptr+12) = *(int*)((int)val+12);
+            }
+            constructed = true;
+        }
+        finally
+        {
+            if (!constructed) {
+                delete(original, ptr);
+            }
+        }
+        
+    }
+    internal static unsafe cv.qk* brv(cv.qk* arg)
+    {
+        return arg;
+    }
+    internal static unsafe void brw(std.ro* allocator, cv.qk* ptr, cv.qk* val)
+    {
+        cv.qk* original = ptr;
+        var constructed = false;
+        try
+        {
+            if (ptr != null) {
+                *(int*)(ptr) = *(int*)(val);
+                *(int*)((int)ptr+4) = *(int*)((int)val+4);
+                *(int*)((int)ptr+8) = *(int*)((int)val+8);
+                *(int*)((int)ptr+12) = *(int*)((int)val+12);
+            }
+            constructed = true;
+        }
+        finally
+        {
+            if (!constructed) {
+                delete(original, ptr);
+            }
+        }
+        
+    }
+    internal static unsafe std._Nonscalar_ptr_iterator_tag brx(cv.qk* first, cv.qk* last)
+    {
+        std._Nonscalar_ptr_iterator_tag ret = default(std._Nonscalar_ptr_iterator_tag);
+        return ret;
+    }
+    /// <summary>
+    /// Copies two floats into ptr under the same cleanup rule as bqx.
+    /// </summary>
+    internal static unsafe void bry(std.rt* allocator, cv.ju* ptr, cv.ju* val)
+    {
+        cv.ju* original = ptr;
+        var constructed = false;
+        try
+        {
+            if (ptr != null) {
+                *(float*)(ptr) = *(float*)(val);
+                *(float*)((int)ptr+4) = *(float*)((int)val+4);
+            }
+            constructed = true;
+        }
+        finally
+        {
+            if (!constructed) {
+                delete(original, ptr);
+            }
+        }
+        
+    }
+    internal static unsafe cv.ju* brz(cv.ju* arg)
+    {
+        return arg;
+    }
+    internal static unsafe void bsa(std.rt* allocator, cv.ju* ptr, cv.ju* val)
+    {
+        cv.ju* original = ptr;
+        var constructed = false;
+        try
+        {
+            if (ptr != null) {
+                *(float*)(ptr) = *(float*)(val);
+                *(float*)((int)ptr+4) = *(float*)((int)val+4);
+            }
+            constructed = true;
+        }
+        finally
+        {
+            if (!constructed) {
+                delete(original, ptr);
+            }
+        }
+        
+    }
+    internal static unsafe cv.ju* bsb(cv.ju* arg)
+    {
+        return arg;
+    }
+    internal static unsafe void bsc(std.rt* allocator, cv.ju* ptr, cv.ju* val)
+    {
+        cv.ju* original = ptr;
+        var constructed = false;
+        try
+        {
+            if (ptr != null) {
+                *(float*)(ptr) = *(float*)(val);
+                *(float*)((int)ptr+4) = *(float*)((int)val+4);
+            }
+            constructed = true;
+        }
+        finally
+        {
+            if (!constructed) {
+                delete(original, ptr);
+            }
+        }
+        
+    }
+    internal static unsafe std._Nonscalar_ptr_iterator_tag bsd(cv.ju* first, cv.ju* last)
+    {
+        std._Nonscalar_ptr_iterator_tag ret = default(std._Nonscalar_ptr_iterator_tag);
+        return ret;
+    }
+    internal static unsafe std.qn* bse(std.qn* arg)
+    {
+        return arg;
+    }
+    /// <summary>
+    /// ayr fills ptr from val. If ayr throws, delete(original, ptr) runs before the exception
+    /// continues.
+    /// </summary>
+    internal static unsafe void bsf(std.ry* allocator, std.qn* ptr, std.qn* val)
+    {
+        std.qn* original = ptr;
+        var constructed = false;
+        try
+        {
+            if (ptr != null) {
+                ayr((std.qn*)ptr,(std.qn*)val);
+            }
+            constructed = true;
+        }
+        finally
+        {
+            if (!constructed) {
+                delete(original, ptr);
+            }
+        }
+        
+    }
+    internal static unsafe std.qn* bsg(std.qn* arg)
+    {
+        return arg;
+    }
+    internal static unsafe void bsh(std.ry* allocator, std.qn* ptr, std.qn* val)
+    {
+        std.qn* original = ptr;
+        var constructed = false;
+        try
+        {
+            if (ptr != null) {
+                ayr((std.qn*)ptr,(std.qn*)val);
+            }
+            constructed = true;
+        }
+        finally
+        {
+            if (!constructed) {
+                delete(original, ptr);
+            }
+        }
+        
+    }
+    /// <summary>
+    /// Copies two floats into ptr under the same cleanup rule as bqx.
+    /// </summary>
+    internal static unsafe void bsi(std.sd* allocator, cv.jm* ptr, cv.jm* val)
+    {
+        cv.jm* original = ptr;
+        var constructed = false;
+        try
+        {
+            if (ptr != null) {
+                *(float*)(ptr) = *(float*)(val);
+                *(float*)((int)ptr+4) = *(float*)((int)val+4);
+            }
+            constructed = true;
+        }
+        finally
+        {
+            if (!constructed) {
+                delete(original, ptr);
+            }
+        }
+        
+    }
+    internal static unsafe PartitionData* bsj(PartitionData* arg)
+    {
+        return arg;
+    }
+    internal static unsafe PartitionData* bsl(PartitionData* arg)
+    {
+        return arg;
+    }
+    internal static unsafe float* bso(float* arg)
+    {
+        return arg;
+    }
+    /// <summary>
+    /// Copies one float under the same cleanup rule as bqx.
+    /// </summary>
+    internal static unsafe void bsp(std.hz* allocator, float* ptr, float* val)
+    {
+        float* original = ptr;
+        var constructed = false;
+        try
+        {
+            if (ptr != null) {
+                *ptr = *val;
+            }
+            constructed = true;
+        }
+        finally
+        {
+            if (!constructed) {
+                delete(original, ptr);
+            }
+        }
+        
+    }
+    internal static unsafe float* bsq(float* arg)
+    {
+        return arg;
+    }
+    /// <summary>
+    /// Copies one float only when ptr is non-null, with no cleanup path.
+    /// </summary>
+    internal static unsafe void bsr(std.hz* allocator, float* ptr, float* val)
+    {
+        if (ptr != null) {
+            *ptr = *val;
+        }
+        
+    }
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool bss(std.gk* left, std.gk* right)
+    {
+        // Returns true for any arguments; neither argument is read.
+        return true;
+    }
+    /// <summary>
+    /// Does nothing for any range; no element is visited.
+    /// </summary>
+    internal static unsafe void boo(int* _First, int* _Last, std.hd* _Al, std._Scalar_ptr_iterator_tag tag)
+    {
+    }
+    internal static unsafe std._Nonscalar_ptr_iterator_tag bst(cv.jw* first, cv.jw* last)
+    {
+        std._Nonscalar_ptr_iterator_tag ret = default(std._Nonscalar_ptr_iterator_tag);
+        return ret;
+    }
+    internal static unsafe void bop(cv.jw* _First, cv.jw* _Last, std.qw* _Al, std._Nonscalar_ptr_iterator_tag tag)
+    {
+    }
+    internal static unsafe std._Nonscalar_ptr_iterator_tag bsu(Answer_* first, Answer_* last)
+    {
+        std._Nonscalar_ptr_iterator_tag ret = default(std._Nonscalar_ptr_iterator_tag);
+        return ret;
+    }
+    /// <summary>
+    /// Runs agp on each 88-byte element from _First up to, but not including, _Last. An empty range
+    /// does nothing. The loop stops only on equality, so _Last must be a whole number of strides
+    /// past _First.
+    /// </summary>
+    internal static unsafe void boq(Answer_* _First, Answer_* _Last, std.rb* _Al, std._Nonscalar_ptr_iterator_tag tag)
+    {
+        if (_First != _Last) {
+            do {
+                agp(_First);
+                _First = (Answer_*)((int)_First+88);
+            } while (_First != _Last);
+        }
+        
+    }
+    internal static unsafe std._Nonscalar_ptr_iterator_tag bsv(cv.jq* first, cv.jq* last)
+    {
+        std._Nonscalar_ptr_iterator_tag ret = default(std._Nonscalar_ptr_iterator_tag);
+        return ret;
+    }
+    internal static unsafe void bor(cv.jq* _First, cv.jq* _Last, std.rg* _Al, std._Nonscalar_ptr_iterator_tag tag)
+    {
+    }
+    internal static unsafe std._Nonscalar_ptr_iterator_tag bsw(std.na* first, std.na* last)
+    {
+        std._Nonscalar_ptr_iterator_tag ret = default(std._Nonscalar_ptr_iterator_tag);
+        return ret;
+    }
+    /// <summary>
+    /// Runs bbc on each 12-byte element under the same range rule as boq.
+    /// </summary>
+    internal static unsafe void bos(std.na* _First, std.na* _Last, std.rl* _Al, std._Nonscalar_ptr_iterator_tag tag)
+    {
+        if (_First != _Last) {
+            do {
+                bbc(_First);
+                _First = (std.na*)((int)_First+12);
+            } while (_First != _Last);
+        }
+        
+    }
+    internal static unsafe void bot(cv.qk* _First, cv.qk* _Last, std.rq* _Al, std._Nonscalar_ptr_iterator_tag tag)
+    {
+    }
+    internal static unsafe void bou(cv.ju* _First, cv.ju* _Last, std.rv* _Al, std._Nonscalar_ptr_iterator_tag tag)
+    {
+    }
+    internal static unsafe int* bsx(int* _First, int* _Last, int* _Dest, std.hd* _Al)
+    {
+        // Same span rule as bmz. memmove returns _Dest, so the result is again just past the last
+        // int written.
+        uint byteCount = (uint)(((int)_Last - (int)_First) >> 2 << 2);
+        return (int*)((int)memmove((void*)_Dest, (void*)_First, byteCount) + (int)byteCount);
+    }
+    internal static unsafe std._Nonscalar_ptr_iterator_tag bsy(cv.Mat* first, cv.Mat* last)
+    {
+        std._Nonscalar_ptr_iterator_tag ret = default(std._Nonscalar_ptr_iterator_tag);
+        return ret;
+    }
+    internal static unsafe void bow(cv.Mat* _First, cv.Mat* _Last, std.qr* _Al, std._Nonscalar_ptr_iterator_tag tag)
+    {
+        if (_First != _Last) {
+            // Each element is 56 bytes. _Cur tracks the word at offset 44 inside the current
+            // element, so the element itself begins 44 bytes before _Cur.
+            cv.Mat* _Cur = (cv.Mat*)((int)_First+44);
+            do {
+                // asj runs on the element start before that element's word at offset 44 is
+                // examined.
+                asj((cv.Mat*)((int)_Cur-44));
+                // The word at offset 44 goes to cjc only when it differs from the address of
+                // offset 48 in the same element. When it points there, nothing is passed to cjc.
+                int buffer = *(int*)_Cur;
+                if (buffer != (int)_Cur+4) {
+                    cjc((void*)buffer);
+                }
+                // The loop stops only when an element start equals _Last. _Last must lie a whole
+                // number of 56-byte strides past _First, or the walk runs beyond it.
+                _Cur = (cv.Mat*)((int)_Cur+56);
+            } while ((int)_Cur-44 != (int)_Last);
+        }
+        
+    }
+    /// <summary>
+    /// Forwards to byr with a zero and a default tag, and returns byr's result unchanged.
+    /// </summary>
+    internal static unsafe cv.jw* bsz(cv.jw* _First, cv.jw* _Last, cv.jw* _Dest, std.qw* _Al)
+    {
+        return byr(_First, _Last, _Dest, _Al, 0, default(std._Nonscalar_ptr_iterator_tag));
+    }
+    internal static unsafe Answer_* bta(Answer_* _First, Answer_* _Last, Answer_* _Dest, std.rb* _Al)
+    {
+        return byt(_First, _Last, _Dest, _Al, 0, default(std._Nonscalar_ptr_iterator_tag));
+    }
+    internal static unsafe cv.jq* btb(cv.jq* _First, cv.jq* _Last, cv.jq* _Dest, std.rg* _Al)
+    {
+        return byv(_First, _Last, _Dest, _Al, 0, default(std._Nonscalar_ptr_iterator_tag));
+    }
+    internal static unsafe std.na* btc(std.na* _First, std.na* _Last, std.na* _Dest, std.rl* _Al)
+    {
+        return byx(_First, _Last, _Dest, _Al, 0, default(std._Nonscalar_ptr_iterator_tag));
+    }
+    internal static unsafe cv.qk* btd(cv.qk* _First, cv.qk* _Last, cv.qk* _Dest, std.rq* _Al)
+    {
+        return byz(_First, _Last, _Dest, _Al, 0, default(std._Nonscalar_ptr_iterator_tag));
+    }
+    internal static unsafe cv.ju* bte(cv.ju* _First, cv.ju* _Last, cv.ju* _Dest, std.rv* _Al)
+    {
+        return bzb(_First, _Last, _Dest, _Al, 0, default(std._Nonscalar_ptr_iterator_tag));
+    }
+    internal static unsafe std._Nonscalar_ptr_iterator_tag btf(std.qn* first, std.qn* last)
+    {
+        std._Nonscalar_ptr_iterator_tag ret = default(std._Nonscalar_ptr_iterator_tag);
+        return ret;
+    }
+    /// <summary>
+    /// Runs bcv on each 12-byte element under the same range rule as boq.
+    /// </summary>
+    internal static unsafe void bpd(std.qn* _First, std.qn* _Last, std.sa* _Al, std._Nonscalar_ptr_iterator_tag tag)
+    {
+        if (_First != _Last) {
+            do {
+                bcv(_First);
+                _First = (std.qn*)((int)_First+12);
+            } while (_First != _Last);
+        }
+        
+    }
+    internal static unsafe std.qn* btg(std.qn* _First, std.qn* _Last, std.qn* _Dest, std.sa* _Al)
+    {
+        return bze(_First, _Last, _Dest, _Al, 0, default(std._Nonscalar_ptr_iterator_tag));
+    }
+    internal static unsafe std._Nonscalar_ptr_iterator_tag bth(cv.jm* first, cv.jm* last)
+    {
+        std._Nonscalar_ptr_iterator_tag ret = default(std._Nonscalar_ptr_iterator_tag);
+        return ret;
+    }
+    internal static unsafe void bpf(cv.jm* _First, cv.jm* _Last, std.sf* _Al, std._Nonscalar_ptr_iterator_tag tag)
+    {
+    }
+    internal static unsafe cv.jm* bti(cv.jm* _First, cv.jm* _Last, cv.jm* _Dest, std.sf* _Al)
+    {
+        return bzh(_First, _Last, _Dest, _Al, 0, default(std._Nonscalar_ptr_iterator_tag));
+    }
+    internal static unsafe std._Nonscalar_ptr_iterator_tag btj(PartitionData* first, PartitionData* last)
+    {
+        std._Nonscalar_ptr_iterator_tag ret = default(std._Nonscalar_ptr_iterator_tag);
+        return ret;
+    }
+    /// <summary>
+    /// Runs avv on each 104-byte element under the same range rule as boq.
+    /// </summary>
+    internal static unsafe void bph(PartitionData* _First, PartitionData* _Last, std.sk* _Al, std._Nonscalar_ptr_iterator_tag tag)
+    {
+        if (_First != _Last) {
+            do {
+                avv(_First);
+                _First = (PartitionData*)((int)_First+104);
+            } while (_First != _Last);
+        }
+        
+    }
+    internal static unsafe PartitionData* btk(PartitionData* _First, PartitionData* _Last, PartitionData* _Dest, std.sk* _Al)
+    {
+        return bzk(_First, _Last, _Dest, _Al, 0, default(std._Nonscalar_ptr_iterator_tag));
+    }
+    internal static unsafe float* btl(float* _First, float* _Last, float* _Dest, std.ix* _Al)
+    {
+        // Same span rule as bmz, applied to floats.
+        uint byteCount = (uint)(((int)_Last - (int)_First) >> 2 << 2);
+        return (float*)((int)memmove((void*)_Dest, (void*)_First, byteCount) + (int)byteCount);
+    }
+    internal static unsafe void btn(std.hb* allocator, int* ptr, int* _Val)
+    {
+        if (ptr != null) {
+            *ptr = *_Val;
+        }
+        
+    }
+    internal static unsafe void bto(std.qu* allocator, cv.jw* ptr, cv.jw* _Val)
+    {
+        cv.jw* original = ptr;
+        var constructed = false;
+        try
+        {
+            if (ptr != null) {
+                *(float*)(ptr) = *(float*)(_Val);
+                *(float*)((int)ptr+4) = *(float*)((int)_Val+4);
+                *(float*)((int)ptr+8) = *(float*)((int)_Val+8);
+                *(float*)((int)ptr+12) = *(float*)((int)_Val+12);
+            }
+            constructed = true;
+        }
+        finally
+        {
+            if (!constructed) {
+                delete(original, ptr);
+            }
+        }
+        
+    }
+    internal static unsafe void btq(std.rj* allocator, std.na* ptr, std.na* _Val)
+    {
+        std.na* original = ptr;
+        var constructed = false;
+        try
+        {
+            if (ptr != null) {
+                axj((std.na*)ptr,(std.na*)_Val);
+            }
+            constructed = true;
+        }
+        finally
+        {
+            if (!constructed) {
+                delete(original, ptr);
+            }
+        }
+        
+    }
+    internal static unsafe void btr(std.ro* allocator, cv.qk* ptr, cv.qk* _Val)
+    {
+        cv.qk* original = ptr;
+        var constructed = false;
+        try
+        {
+            if (ptr != null) {
+                *(int*)(ptr) = *(int*)(_Val);
+                *(int*)((int)ptr+4) = *(int*)((int)_Val+4);
+                *(int*)((int)ptr+8) = *(int*)((int)_Val+8);
+                *(int*)((int)ptr+12) = *(int*)((int)_Val+12);
+            }
+            constructed = true;
+        }
+        finally
+        {
+            if (!constructed) {
+                delete(original, ptr);
+            }
+        }
+        
+    }
+    internal static unsafe void bts(std.rt* allocator, cv.ju* ptr, cv.ju* _Val)
+    {
+        cv.ju* original = ptr;
+        var constructed = false;
+        try
+        {
+            if (ptr != null) {
+                *(float*)(ptr) = *(float*)(_Val);
+                *(float*)((int)ptr+4) = *(float*)((int)_Val+4);
+            }
+            constructed = true;
+        }
+        finally
+        {
+            if (!constructed) {
+                delete(original, ptr);
+            }
+        }
+        
+    }
+    internal static unsafe void btt(std.ry* allocator, std.qn* ptr, std.qn* _Val)
+    {
+        std.qn* original = ptr;
+        var constructed = false;
+        try
+        {
+            if (ptr != null) {
+                ayr((std.qn*)ptr,(std.qn*)_Val);
+            }
+            constructed = true;
+        }
+        finally
+        {
+            if (!constructed) {
+                delete(original, ptr);
+            }
+        }
+        
+    }
+    internal static unsafe void btv(std.hz* allocator, float* ptr, float* _Val)
+    {
+        if (ptr != null) {
+            *ptr = *_Val;
+        }
+        
+    }
+    internal static unsafe int btw(std.ay* self, std.ir* _Right)
+    {
+        // Counts 4-byte elements between the positions held in the first word of each argument:
+        // 0x1010 and 0x1000 give 4. The result is negative when self holds the lower position.
+        return (int)((int)(((int)(*(int*)(self))) - ((int)(*(int*)(_Right)))) / 4);
+    }
+    internal static unsafe int btx(std.pu* self, std.px* _Right)
+    {
+        // Same count as btw.
+        return (int)((int)(((int)(*(int*)(self))) - ((int)(*(int*)(_Right)))) / 4);
+    }
+    /// <summary>
+    /// Returns the determinant of the row-major 3x3 float matrix m by expanding along the first
+    /// row, with each 2x2 minor computed in double. self is not read. For diag(2,3,4) the result is
+    /// 24.
+    /// </summary>
+    internal static unsafe double bty(cv.to* self, cv.tj* m)
+    {
+        float m22 = *(float*)((int)m+32);
+        float m21 = *(float*)((int)m+28);
+        float m20 = *(float*)((int)m+24);
+        float m12 = *(float*)((int)m+20);
+        float m11 = *(float*)((int)m+16);
+        float m10 = *(float*)((int)m+12);
+        return ((double)m11 * (double)m22 - (double)m12 * (double)m21) * *(float*)(m)
+            - ((double)m10 * (double)m22 - (double)m20 * (double)m12) * *(float*)((int)m+4)
+            + ((double)m10 * (double)m21 - (double)m20 * (double)m11) * *(float*)((int)m+8);
+    }
+    internal static unsafe int btz(std.ir* self, std.ir* _Right)
+    {
+        // Same count as btw.
+        return (int)((int)(((int)(*(int*)(self))) - ((int)(*(int*)(_Right)))) / 4);
+    }
+    internal static unsafe int bua(std.px* self, std.px* _Right)
+    {
+        // Same count as btw.
+        return (int)((int)(((int)(*(int*)(self))) - ((int)(*(int*)(_Right)))) / 4);
+    }
+    /// <summary>
+    /// Copies the word at offset 0 of self into result. buc copies the word at offset 4 instead.
+    /// </summary>
+    internal static unsafe std.qa* bub(std.na* self, std.qa* result)
+    {
+        *(int*)(result) = *(int*)(self);
+        return result;
+    }
+    internal static unsafe std.qa* buc(std.na* self, std.qa* result)
+    {
+        *(int*)((int)result) = *(int*)((int)self+4);
+        return result;
+    }
+    internal static unsafe std.rg* bue(std.rg* self, std.rg* result)
+    {
+        return result;
+    }
+    /// <summary>
+    /// Copies the word at offset 0 of self into result. bug copies the word at offset 4 instead.
+    /// </summary>
+    internal static unsafe std.qb* buf(std.qn* self, std.qb* result)
+    {
+        *(int*)(result) = *(int*)(self);
+        return result;
+    }
+    internal static unsafe std.qb* bug(std.qn* self, std.qb* result)
+    {
+        *(int*)((int)result) = *(int*)((int)self+4);
+        return result;
+    }
+    internal static unsafe std.sf* bui(std.sf* self, std.sf* result)
+    {
+        return result;
+    }
+    internal static unsafe void buj(std.ir* self, std.ir* other)
+    {
+    }
+    internal static unsafe void buk(std.px* self, std.px* other)
+    {
+    }
+    internal static unsafe std.rg* bfe(std.rg* self, std.re* _Right)
+    {
+        return self;
+    }
+    internal static unsafe std.re* bul(std.re* self, std.re* _Al)
+    {
+        return self;
+    }
+    internal static unsafe std.sf* bgy(std.sf* self, std.sd* _Right)
+    {
+        return self;
+    }
+    internal static unsafe std.sd* bum(std.sd* self, std.sd* _Al)
+    {
+        return self;
+    }
+    /// <summary>
+    /// Stores the address _Parg in self. _Pvector is not read.
+    /// </summary>
+    internal static unsafe std.qa* bun(std.qa* self, cv.jq* _Parg, std._Container_base0* _Pvector)
+    {
+        *(int*)(self) = (int)_Parg;
+        return self;
+    }
+    /// <summary>
+    /// Stores the address _Parg in self. _Pvector is not read.
+    /// </summary>
+    internal static unsafe std.qb* buo(std.qb* self, cv.jm* _Parg, std._Container_base0* _Pvector)
+    {
+        *(int*)(self) = (int)_Parg;
+        return self;
+    }
+    internal static unsafe std.re* bup(std.re* self, std.re* result)
+    {
+        return result;
+    }
+    [SpecialName]
+    internal static unsafe std.re* bbe(std.re* self, std.re* other)
+    {
+        return self;
+    }
+    internal static unsafe std.sd* buq(std.sd* self, std.sd* result)
+    {
+        return result;
+    }
+    [SpecialName]
+    internal static unsafe std.sd* bcx(std.sd* self, std.sd* other)
+    {
+        return self;
+    }
+    /// <summary>
+    /// Zeroes four doubles, 32 bytes from self.
+    /// </summary>
+    internal static unsafe cv.js* aqn(cv.js* self)
+    {
+        *(double*)(self) = 0.0;
+        *(double*)((int)self+8) = 0.0;
+        *(double*)((int)self+16) = 0.0;
+        *(double*)((int)self+24) = 0.0;
+        return self;
+    }
+    /// <summary>
+    /// Copies four floats from v into self and returns self.
+    /// </summary>
+    [SpecialName]
+    internal static unsafe cv.jw* blr(cv.jw* self, cv.jw* v)
+    {
+        *(float*)(self) = *(float*)(v);
+        *(float*)((int)self+4) = *(float*)((int)v+4);
+        *(float*)((int)self+8) = *(float*)((int)v+8);
+        *(float*)((int)self+12) = *(float*)((int)v+12);
+        return self;
+    }
+    /// <summary>
+    /// Sets all nine entries to alpha, not only the diagonal.
+    /// </summary>
+    internal static unsafe cv.tj* bur(cv.tj* self, float alpha)
+    {
+        *(float*)((int)self) = alpha;
+        *(float*)((int)self+4) = alpha;
+        *(float*)((int)self+8) = alpha;
+        *(float*)((int)self+12) = alpha;
+        *(float*)((int)self+16) = alpha;
+        *(float*)((int)self+20) = alpha;
+        *(float*)((int)self+24) = alpha;
+        *(float*)((int)self+28) = alpha;
+        *(float*)((int)self+32) = alpha;
+        return self;
+    }
+    /// <summary>
+    /// Computes d = a·b, where a is a row-major 3x3 float matrix and b is a 3-vector, and returns
+    /// d. With rows (1,2,3), (0,1,0), (0,0,2) and b = (1,1,1), d becomes (6,1,2).
+    /// </summary>
+    internal static unsafe cv.kh* bus(cv.kh* d, cv.tj* a, cv.kh* b, cv.Matx_MatMulOp op)
+    {
+        // All three components of b are read into locals before any write, so d may be the same
+        // vector as b.
+        float b0 = *(float*)(b);
+        float b1 = *(float*)((int)b+4);
+        float b2 = *(float*)((int)b+8);
+        // left starts at the third entry of row 0. left[-2], left[-1] and left[0] are row i's
+        // entries, and each pass moves left on by 12 bytes, which is one row.
+        var left = (float*)((int)a+8);
+        // Each product is formed in double, but the running sum is rounded to float after every
+        // addition. The result can therefore differ in the last bit from a sum kept in double
+        // throughout.
+        for (int i = 0;; ) {
+            *(float*)((int)d + 4 * i) = (float)((float)((float)((double)left[-2] * (double)b0 + 0.0) + (double)left[-1] * (double)b1) + (double)b2 * (double)left[0]);
+            i = i+1;
+            left = (float*)((int)left+12);
+            // Exactly three components of d are written, and this is the loop's only exit.
+            if (! (i < 3)) {
+                break;
+            }
+        }
+        return d;
+    }
+}
