@@ -1,0 +1,126 @@
+using System.Runtime.InteropServices;
+
+// The program's own types that Module1 handles, each an opaque block of its native 32-bit size.
+// Module1 reaches their contents only through byte offsets.
+
+[StructLayout(LayoutKind.Sequential, Size = 88)]
+internal struct Answer_ { }
+[StructLayout(LayoutKind.Sequential, Size = 104)]
+internal struct PartitionData { }
+
+namespace cv
+{
+    [StructLayout(LayoutKind.Sequential, Size = 56)]
+    internal struct Mat { }
+    [StructLayout(LayoutKind.Sequential, Size = 36)]
+    internal struct tj { }
+    [StructLayout(LayoutKind.Sequential, Size = 12)]
+    internal struct kh { }
+    [StructLayout(LayoutKind.Sequential, Size = 12)]
+    internal struct tk { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal struct kp { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal struct jq { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal struct ju { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal struct jm { }
+    [StructLayout(LayoutKind.Sequential, Size = 16)]
+    internal struct kr { }
+    [StructLayout(LayoutKind.Sequential, Size = 16)]
+    internal struct jw { }
+    [StructLayout(LayoutKind.Sequential, Size = 16)]
+    internal struct qk { }
+    [StructLayout(LayoutKind.Sequential, Size = 16)]
+    internal struct tn { }
+    [StructLayout(LayoutKind.Sequential, Size = 32)]
+    internal struct jp { }
+    [StructLayout(LayoutKind.Sequential, Size = 32)]
+    internal struct js { }
+    [StructLayout(LayoutKind.Sequential, Size = 1)]
+    internal struct to { }
+    [StructLayout(LayoutKind.Sequential, Size = 1)]
+    internal struct Matx_MatMulOp { }
+}
+
+namespace std
+{
+    // Vectors: first element at 0, end of the elements at 4, end of the storage at 8.
+    [StructLayout(LayoutKind.Sequential, Size = 12)]
+    internal struct na { }
+    [StructLayout(LayoutKind.Sequential, Size = 12)]
+    internal struct qn { }
+
+    // Iterators: one pointer word.
+    [StructLayout(LayoutKind.Sequential, Size = 4)]
+    internal struct ay { }
+    [StructLayout(LayoutKind.Sequential, Size = 4)]
+    internal struct bg { }
+    [StructLayout(LayoutKind.Sequential, Size = 4)]
+    internal struct bt { }
+    [StructLayout(LayoutKind.Sequential, Size = 4)]
+    internal struct ir { }
+    [StructLayout(LayoutKind.Sequential, Size = 4)]
+    internal struct pu { }
+    [StructLayout(LayoutKind.Sequential, Size = 4)]
+    internal struct px { }
+    [StructLayout(LayoutKind.Sequential, Size = 4)]
+    internal struct qa { }
+    [StructLayout(LayoutKind.Sequential, Size = 4)]
+    internal struct qb { }
+
+    // Allocators and iterator-category tags: empty.
+    [StructLayout(LayoutKind.Sequential, Size = 1)]
+    internal struct gk { }
+    [StructLayout(LayoutKind.Sequential, Size = 1)]
+    internal struct gm { }
+    [StructLayout(LayoutKind.Sequential, Size = 1)]
+    internal struct hb { }
+    [StructLayout(LayoutKind.Sequential, Size = 1)]
+    internal struct hd { }
+    [StructLayout(LayoutKind.Sequential, Size = 1)]
+    internal struct hz { }
+    [StructLayout(LayoutKind.Sequential, Size = 1)]
+    internal struct ix { }
+    [StructLayout(LayoutKind.Sequential, Size = 1)]
+    internal struct qr { }
+    [StructLayout(LayoutKind.Sequential, Size = 1)]
+    internal struct qu { }
+    [StructLayout(LayoutKind.Sequential, Size = 1)]
+    internal struct qw { }
+    [StructLayout(LayoutKind.Sequential, Size = 1)]
+    internal struct rb { }
+    [StructLayout(LayoutKind.Sequential, Size = 1)]
+    internal struct re { }
+    [StructLayout(LayoutKind.Sequential, Size = 1)]
+    internal struct rg { }
+    [StructLayout(LayoutKind.Sequential, Size = 1)]
+    internal struct rj { }
+    [StructLayout(LayoutKind.Sequential, Size = 1)]
+    internal struct rl { }
+    [StructLayout(LayoutKind.Sequential, Size = 1)]
+    internal struct ro { }
+    [StructLayout(LayoutKind.Sequential, Size = 1)]
+    internal struct rq { }
+    [StructLayout(LayoutKind.Sequential, Size = 1)]
+    internal struct rt { }
+    [StructLayout(LayoutKind.Sequential, Size = 1)]
+    internal struct rv { }
+    [StructLayout(LayoutKind.Sequential, Size = 1)]
+    internal struct ry { }
+    [StructLayout(LayoutKind.Sequential, Size = 1)]
+    internal struct sa { }
+    [StructLayout(LayoutKind.Sequential, Size = 1)]
+    internal struct sd { }
+    [StructLayout(LayoutKind.Sequential, Size = 1)]
+    internal struct sf { }
+    [StructLayout(LayoutKind.Sequential, Size = 1)]
+    internal struct sk { }
+    [StructLayout(LayoutKind.Sequential, Size = 1)]
+    internal struct _Container_base0 { }
+    [StructLayout(LayoutKind.Sequential, Size = 1)]
+    internal struct _Scalar_ptr_iterator_tag { }
+    [StructLayout(LayoutKind.Sequential, Size = 1)]
+    internal struct _Nonscalar_ptr_iterator_tag { }
+}

@@ -1,0 +1,20 @@
+using System.Runtime.InteropServices;
+
+// Memory for the tests, from the program's heap so that every address fits in an int.
+internal static unsafe class Memory
+{
+    // A block of the given size, every byte 0xAB, so that a member that leaves bytes alone shows.
+    internal static byte* Block(int bytes)
+    {
+        var block = (byte*)Module1.@new((uint)bytes);
+        new System.Span<byte>(block, bytes).Fill(0xAB);
+        return block;
+    }
+    [DllImport("libc")]
+    private static extern int msync(void* addr, nuint length, int flags);
+    // Whether the page that holds p is still mapped, i.e. its block has not been given back.
+    internal static bool Mapped(void* p)
+    {
+        return msync((void*)((nint)p & ~(nint)(System.Environment.SystemPageSize - 1)), 1, 1) == 0;
+    }
+}
