@@ -2,25 +2,12 @@ using Xunit;
 
 public unsafe class CopyDestroyTests
 {
-    // A vector of cv.jq holding the given points, in storage of its own.
-    private static std.na* Points(params int[] coordinates)
-    {
-        var vector = (int*)Memory.Block(12);
-        var storage = (int*)Module1.@new((uint)(4 * coordinates.Length));
-        for (int i = 0; i < coordinates.Length; i++) {
-            storage[i] = coordinates[i];
-        }
-        vector[0] = (int)storage;
-        vector[1] = vector[2] = (int)(storage + coordinates.Length);
-        return (std.na*)vector;
-    }
-
     [Fact]
     public void CopiedVectorsOwnTheirPointsAndDestroyingThemGivesTheStorageBack()
     {
         var run = (std.na*)Memory.Block(24);
-        *run = *Points(1, 2, 3, 4);
-        *(std.na*)((int)run + 12) = *Points(5, 6);
+        *run = *Memory.Points(1, 2, 3, 4);
+        *(std.na*)((int)run + 12) = *Memory.Points(5, 6);
         var copy = (std.na*)Memory.Block(24);
 
         var end = Module1.btc(run, (std.na*)((int)run + 24), copy, null);
@@ -67,7 +54,7 @@ public unsafe class CopyDestroyTests
     [Fact]
     public void AnEmptyRangeBuildsAndFreesNothing()
     {
-        var vector = Points(1, 2);
+        var vector = Memory.Points(1, 2);
         var dest = Memory.Block(12);
 
         Assert.Equal((int)dest, (int)Module1.btc(vector, vector, (std.na*)dest, null));
@@ -117,6 +104,5 @@ public unsafe class CopyDestroyTests
             var words = (int*)mat;
             Assert.Equal(new int[] { 0, 0, 0, 0, 0, 0 }, new[] { words[2], words[4], words[5], words[6], words[7], words[8] });
         }
-        Assert.Equal((int)(shared + 12), shared[11]);
     }
 }

@@ -25,18 +25,13 @@ public unsafe class ElementTests
     [Fact]
     public void AVectorIsBuiltAsItsOwnCopy()
     {
-        var points = (int*)Memory.Block(16);
-        for (int i = 0; i < 4; i++) {
-            points[i] = i * i;
-        }
-        var source = (int*)Memory.Block(12);
-        source[0] = (int)points;
-        source[1] = source[2] = (int)(points + 4);
+        var source = (int*)Memory.Points(0, 1, 4, 9);
+        var points = source[0];
         var place = (int*)Memory.Block(12);
 
         Module1.brq(null, (std.na*)place, (std.na*)source);
 
-        Assert.NotEqual((int)points, place[0]);
+        Assert.NotEqual(points, place[0]);
         Assert.Equal(place[0] + 16, place[1]);
         Assert.Equal(place[1], place[2]);
         Assert.Equal(new[] { 0, 1, 4, 9 }, new System.Span<int>((int*)place[0], 4).ToArray());

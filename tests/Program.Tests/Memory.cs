@@ -10,6 +10,18 @@ internal static unsafe class Memory
         new System.Span<byte>(block, bytes).Fill(0xAB);
         return block;
     }
+    // A vector of cv.jq holding the given points, in storage of its own.
+    internal static std.na* Points(params int[] coordinates)
+    {
+        var vector = (int*)Block(12);
+        var storage = (int*)Module1.@new((uint)(4 * coordinates.Length));
+        for (int i = 0; i < coordinates.Length; i++) {
+            storage[i] = coordinates[i];
+        }
+        vector[0] = (int)storage;
+        vector[1] = vector[2] = (int)(storage + coordinates.Length);
+        return (std.na*)vector;
+    }
     [DllImport("libc")]
     private static extern int msync(void* addr, nuint length, int flags);
     // Whether the page that holds p is still mapped, i.e. its block has not been given back.
