@@ -57,7 +57,8 @@ internal partial class Module1
             munmap(block, (nuint)(*block));
         }
     }
-    // OpenCV's fastFree: the block came from the same heap.
+    // OpenCV's fastFree. The library's own frees only blocks of its own allocator, which lie above
+    // 2 GB here; the blocks that Module1 sees come from this heap.
     internal static unsafe void cjc(void* ptr)
     {
         delete(ptr);
