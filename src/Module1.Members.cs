@@ -67,7 +67,7 @@ internal partial class Module1
         if (refcount != null) {
             *refcount = *refcount - 1;
             if (*refcount == 0) {
-                cjc((void*)*(int*)((int)self+24));
+                fastFree((void*)*(int*)((int)self+24));
             }
         }
         *(int*)((int)self+16) = 0;

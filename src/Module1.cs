@@ -734,11 +734,11 @@ internal partial class Module1
                 // asj runs on the element start before that element's word at offset 44 is
                 // examined.
                 asj((cv.Mat*)((int)_Cur-44));
-                // The word at offset 44 goes to cjc only when it differs from the address of
-                // offset 48 in the same element. When it points there, nothing is passed to cjc.
+                // The word at offset 44 goes to fastFree only when it differs from the address of
+                // offset 48 in the same element. When it points there, nothing is passed to fastFree.
                 int buffer = *(int*)_Cur;
                 if (buffer != (int)_Cur+4) {
-                    cjc((void*)buffer);
+                    fastFree((void*)buffer);
                 }
                 // The loop stops only when an element start equals _Last. _Last must lie a whole
                 // number of 56-byte strides past _First, or the walk runs beyond it.

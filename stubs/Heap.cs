@@ -59,7 +59,7 @@ internal partial class Module1
     }
     // OpenCV's fastFree. The library's own frees only blocks of its own allocator, which lie above
     // 2 GB here; the blocks that Module1 sees come from this heap.
-    internal static unsafe void cjc(void* ptr)
+    internal static unsafe void fastFree(void* ptr)
     {
         delete(ptr);
     }
