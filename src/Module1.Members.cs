@@ -13,8 +13,9 @@ internal partial class Module1
     [DllImport("libc")]
     internal static extern unsafe void* memmove(void* _Dest, void* _Src, nuint count);
     /// <summary>
-    /// Copy constructor of a vector of cv.jq: new storage of the source's byte span, the elements
-    /// copied into it, and both end words just past the last. An empty source allocates nothing.
+    /// Copy constructor of a vector of cv.Point: new storage of the source's byte span, the
+    /// elements copied into it, and both end words just past the last. An empty source allocates
+    /// nothing.
     /// </summary>
     internal static unsafe std.na* axj(std.na* self, std.na* _Right)
     {
@@ -31,14 +32,15 @@ internal partial class Module1
         return self;
     }
     /// <summary>
-    /// Copy constructor of a vector of cv.jm: the same 12-byte layout and 8-byte elements as axj's.
+    /// Copy constructor of a vector of cv.Point2f: the same 12-byte layout and 8-byte elements as
+    /// axj's.
     /// </summary>
     internal static unsafe std.qn* ayr(std.qn* self, std.qn* _Right)
     {
         return (std.qn*)axj((std.na*)self, (std.na*)_Right);
     }
     /// <summary>
-    /// Destructor of a vector of cv.jq: gives the storage back, then zeroes all three words.
+    /// Destructor of a vector of cv.Point: gives the storage back, then zeroes all three words.
     /// </summary>
     internal static unsafe void bbc(std.na* self)
     {
@@ -50,7 +52,7 @@ internal partial class Module1
         *(int*)((int)self+8) = 0;
     }
     /// <summary>
-    /// Destructor of a vector of cv.jm, the same layout as bbc's.
+    /// Destructor of a vector of cv.Point2f, the same layout as bbc's.
     /// </summary>
     internal static unsafe void bcv(std.qn* self)
     {
@@ -106,9 +108,9 @@ internal partial class Module1
         }
         return _Dest;
     }
-    internal static unsafe cv.jq* byv(cv.jq* _First, cv.jq* _Last, cv.jq* _Dest, std.rg* _Al, int _Pval, std._Nonscalar_ptr_iterator_tag tag)
+    internal static unsafe cv.Point* byv(cv.Point* _First, cv.Point* _Last, cv.Point* _Dest, std.rg* _Al, int _Pval, std._Nonscalar_ptr_iterator_tag tag)
     {
-        for (; _First != _Last; _First = (cv.jq*)((int)_First+8), _Dest = (cv.jq*)((int)_Dest+8)) {
+        for (; _First != _Last; _First = (cv.Point*)((int)_First+8), _Dest = (cv.Point*)((int)_Dest+8)) {
             bro((std.re*)_Al, _Dest, _First);
         }
         return _Dest;
@@ -141,9 +143,9 @@ internal partial class Module1
         }
         return _Dest;
     }
-    internal static unsafe cv.jm* bzh(cv.jm* _First, cv.jm* _Last, cv.jm* _Dest, std.sf* _Al, int _Pval, std._Nonscalar_ptr_iterator_tag tag)
+    internal static unsafe cv.Point2f* bzh(cv.Point2f* _First, cv.Point2f* _Last, cv.Point2f* _Dest, std.sf* _Al, int _Pval, std._Nonscalar_ptr_iterator_tag tag)
     {
-        for (; _First != _Last; _First = (cv.jm*)((int)_First+8), _Dest = (cv.jm*)((int)_Dest+8)) {
+        for (; _First != _Last; _First = (cv.Point2f*)((int)_First+8), _Dest = (cv.Point2f*)((int)_Dest+8)) {
             bsi((std.sd*)_Al, _Dest, _First);
         }
         return _Dest;

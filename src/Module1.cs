@@ -29,7 +29,7 @@ internal partial class Module1
     /// <summary>
     /// Zeroes four doubles, 32 bytes from self.
     /// </summary>
-    internal static unsafe cv.jp* apa(cv.jp* self)
+    internal static unsafe cv.Scalar* apa(cv.Scalar* self)
     {
         *(double*)(self) = 0.0;
         *(double*)((int)self+8) = 0.0;
@@ -44,19 +44,19 @@ internal partial class Module1
     /// <summary>
     /// vals must hold at least two floats.
     /// </summary>
-    internal static unsafe cv.kp* bqk(cv.kp* self, float* vals)
+    internal static unsafe cv.Vec2f* bqk(cv.Vec2f* self, float* vals)
     {
         *(float*)(self) = *(float*)(vals);
         *(float*)((int)self+4) = *(float*)((int)vals+4);
         return self;
     }
-    internal static unsafe cv.kp* bqk(cv.kp* self, float v0, float v1)
+    internal static unsafe cv.Vec2f* bqk(cv.Vec2f* self, float v0, float v1)
     {
         *(float*)(self) = v0;
         *(float*)((int)self+4) = v1;
         return self;
     }
-    internal static unsafe cv.kr* bql(cv.kr* self)
+    internal static unsafe cv.Vec4f* bql(cv.Vec4f* self)
     {
         *(float*)(self) = 0F;
         *(float*)((int)self+4) = 0F;
@@ -64,7 +64,7 @@ internal partial class Module1
         *(float*)((int)self+12) = 0F;
         return self;
     }
-    internal static unsafe cv.kh* aqo(cv.kh* self, float v0, float v1, float v2)
+    internal static unsafe cv.Vec3f* aqo(cv.Vec3f* self, float v0, float v1, float v2)
     {
         *(float*)(self) = v0;
         *(float*)((int)self+4) = v1;
@@ -74,7 +74,7 @@ internal partial class Module1
     /// <summary>
     /// Copies all nine floats, 36 bytes, so vals must hold at least nine.
     /// </summary>
-    internal static unsafe cv.tj* bqm(cv.tj* self, float* vals)
+    internal static unsafe cv.Matx33f* bqm(cv.Matx33f* self, float* vals)
     {
         *(float*)(self) = *(float*)(vals);
         *(float*)((int)self+4) = *(float*)((int)vals+4);
@@ -90,7 +90,7 @@ internal partial class Module1
     /// <summary>
     /// Sets all nine entries of the 3x3 matrix to zero.
     /// </summary>
-    internal static unsafe cv.tj* bqm(cv.tj* self)
+    internal static unsafe cv.Matx33f* bqm(cv.Matx33f* self)
     {
         *(float*)((int)self) = 0F;
         *(float*)((int)self+4) = 0F;
@@ -106,7 +106,7 @@ internal partial class Module1
     /// <summary>
     /// Sets all nine entries of the 3x3 matrix to zero.
     /// </summary>
-    internal static unsafe cv.tj* bqn(cv.tj* self)
+    internal static unsafe cv.Matx33f* bqn(cv.Matx33f* self)
     {
         *(float*)(self) = 0F;
         *(float*)((int)self+4) = 0F;
@@ -124,21 +124,21 @@ internal partial class Module1
     /// 2) gives byte 20, the sixth float. Neither index is range-checked, so values outside 0..2
     /// address memory outside the matrix.
     /// </summary>
-    internal static unsafe float* bqo(cv.tj* self, int i, int j)
+    internal static unsafe float* bqo(cv.Matx33f* self, int i, int j)
     {
         return (float*)(4 * (i * 3 + j) + (int)self);
     }
     /// <summary>
     /// Same addressing as bqo.
     /// </summary>
-    internal static unsafe float* ckm(cv.tj* self, int i, int j)
+    internal static unsafe float* ckm(cv.Matx33f* self, int i, int j)
     {
         return (float*)(4 * (i * 3 + j) + (int)self);
     }
     /// <summary>
     /// vals must hold at least four ints.
     /// </summary>
-    internal static unsafe cv.tn* bqq(cv.tn* self, int* vals)
+    internal static unsafe cv.Vec4i* bqq(cv.Vec4i* self, int* vals)
     {
         *(int*)(self) = *(int*)(vals);
         *(int*)((int)self+4) = *(int*)((int)vals+4);
@@ -146,7 +146,7 @@ internal partial class Module1
         *(int*)((int)self+12) = *(int*)((int)vals+12);
         return self;
     }
-    internal static unsafe cv.tk* bqs(cv.tk* self, float @_x, float @_y, float @_z)
+    internal static unsafe cv.Point3f* bqs(cv.Point3f* self, float @_x, float @_y, float @_z)
     {
         *(float*)(self) = @_x;
         *(float*)((int)self+4) = @_y;
@@ -313,9 +313,9 @@ internal partial class Module1
     /// <summary>
     /// Copies two ints into ptr under the same cleanup rule as bqx.
     /// </summary>
-    internal static unsafe void bro(std.re* allocator, cv.jq* ptr, cv.jq* val)
+    internal static unsafe void bro(std.re* allocator, cv.Point* ptr, cv.Point* val)
     {
-        cv.jq* original = ptr;
+        cv.Point* original = ptr;
         var constructed = false;
         try
         {
@@ -572,9 +572,9 @@ internal partial class Module1
     /// <summary>
     /// Copies two floats into ptr under the same cleanup rule as bqx.
     /// </summary>
-    internal static unsafe void bsi(std.sd* allocator, cv.jm* ptr, cv.jm* val)
+    internal static unsafe void bsi(std.sd* allocator, cv.Point2f* ptr, cv.Point2f* val)
     {
-        cv.jm* original = ptr;
+        cv.Point2f* original = ptr;
         var constructed = false;
         try
         {
@@ -680,12 +680,12 @@ internal partial class Module1
         }
         
     }
-    internal static unsafe std._Nonscalar_ptr_iterator_tag bsv(cv.jq* first, cv.jq* last)
+    internal static unsafe std._Nonscalar_ptr_iterator_tag bsv(cv.Point* first, cv.Point* last)
     {
         std._Nonscalar_ptr_iterator_tag ret = default(std._Nonscalar_ptr_iterator_tag);
         return ret;
     }
-    internal static unsafe void bor(cv.jq* _First, cv.jq* _Last, std.rg* _Al, std._Nonscalar_ptr_iterator_tag tag)
+    internal static unsafe void bor(cv.Point* _First, cv.Point* _Last, std.rg* _Al, std._Nonscalar_ptr_iterator_tag tag)
     {
     }
     internal static unsafe std._Nonscalar_ptr_iterator_tag bsw(std.na* first, std.na* last)
@@ -758,7 +758,7 @@ internal partial class Module1
     {
         return byt(_First, _Last, _Dest, _Al, 0, default(std._Nonscalar_ptr_iterator_tag));
     }
-    internal static unsafe cv.jq* btb(cv.jq* _First, cv.jq* _Last, cv.jq* _Dest, std.rg* _Al)
+    internal static unsafe cv.Point* btb(cv.Point* _First, cv.Point* _Last, cv.Point* _Dest, std.rg* _Al)
     {
         return byv(_First, _Last, _Dest, _Al, 0, default(std._Nonscalar_ptr_iterator_tag));
     }
@@ -796,15 +796,15 @@ internal partial class Module1
     {
         return bze(_First, _Last, _Dest, _Al, 0, default(std._Nonscalar_ptr_iterator_tag));
     }
-    internal static unsafe std._Nonscalar_ptr_iterator_tag bth(cv.jm* first, cv.jm* last)
+    internal static unsafe std._Nonscalar_ptr_iterator_tag bth(cv.Point2f* first, cv.Point2f* last)
     {
         std._Nonscalar_ptr_iterator_tag ret = default(std._Nonscalar_ptr_iterator_tag);
         return ret;
     }
-    internal static unsafe void bpf(cv.jm* _First, cv.jm* _Last, std.sf* _Al, std._Nonscalar_ptr_iterator_tag tag)
+    internal static unsafe void bpf(cv.Point2f* _First, cv.Point2f* _Last, std.sf* _Al, std._Nonscalar_ptr_iterator_tag tag)
     {
     }
-    internal static unsafe cv.jm* bti(cv.jm* _First, cv.jm* _Last, cv.jm* _Dest, std.sf* _Al)
+    internal static unsafe cv.Point2f* bti(cv.Point2f* _First, cv.Point2f* _Last, cv.Point2f* _Dest, std.sf* _Al)
     {
         return bzh(_First, _Last, _Dest, _Al, 0, default(std._Nonscalar_ptr_iterator_tag));
     }
@@ -968,7 +968,7 @@ internal partial class Module1
     /// row, with each 2x2 minor computed in double. self is not read. For diag(2,3,4) the result is
     /// 24.
     /// </summary>
-    internal static unsafe double bty(cv.to* self, cv.tj* m)
+    internal static unsafe double bty(cv.Matx_DetOp* self, cv.Matx33f* m)
     {
         float m22 = *(float*)((int)m+32);
         float m21 = *(float*)((int)m+28);
@@ -1049,7 +1049,7 @@ internal partial class Module1
     /// <summary>
     /// Stores the address _Parg in self. _Pvector is not read.
     /// </summary>
-    internal static unsafe std.qa* bun(std.qa* self, cv.jq* _Parg, std._Container_base0* _Pvector)
+    internal static unsafe std.qa* bun(std.qa* self, cv.Point* _Parg, std._Container_base0* _Pvector)
     {
         *(int*)(self) = (int)_Parg;
         return self;
@@ -1057,7 +1057,7 @@ internal partial class Module1
     /// <summary>
     /// Stores the address _Parg in self. _Pvector is not read.
     /// </summary>
-    internal static unsafe std.qb* buo(std.qb* self, cv.jm* _Parg, std._Container_base0* _Pvector)
+    internal static unsafe std.qb* buo(std.qb* self, cv.Point2f* _Parg, std._Container_base0* _Pvector)
     {
         *(int*)(self) = (int)_Parg;
         return self;
@@ -1083,7 +1083,7 @@ internal partial class Module1
     /// <summary>
     /// Zeroes four doubles, 32 bytes from self.
     /// </summary>
-    internal static unsafe cv.js* aqn(cv.js* self)
+    internal static unsafe cv.Vec4d* aqn(cv.Vec4d* self)
     {
         *(double*)(self) = 0.0;
         *(double*)((int)self+8) = 0.0;
@@ -1106,7 +1106,7 @@ internal partial class Module1
     /// <summary>
     /// Sets all nine entries to alpha, not only the diagonal.
     /// </summary>
-    internal static unsafe cv.tj* bur(cv.tj* self, float alpha)
+    internal static unsafe cv.Matx33f* bur(cv.Matx33f* self, float alpha)
     {
         *(float*)((int)self) = alpha;
         *(float*)((int)self+4) = alpha;
@@ -1123,7 +1123,7 @@ internal partial class Module1
     /// Computes d = a·b, where a is a row-major 3x3 float matrix and b is a 3-vector, and returns
     /// d. With rows (1,2,3), (0,1,0), (0,0,2) and b = (1,1,1), d becomes (6,1,2).
     /// </summary>
-    internal static unsafe cv.kh* bus(cv.kh* d, cv.tj* a, cv.kh* b, cv.Matx_MatMulOp op)
+    internal static unsafe cv.Vec3f* bus(cv.Vec3f* d, cv.Matx33f* a, cv.Vec3f* b, cv.Matx_MatMulOp op)
     {
         // All three components of b are read into locals before any write, so d may be the same
         // vector as b.

@@ -1,6 +1,6 @@
 using System.Runtime.InteropServices;
 
-// The program's own types that Module1 handles, each an opaque block of its native 32-bit size.
+// The types that Module1 handles, each an opaque block of its native 32-bit size.
 // Module1 reaches their contents only through byte offsets.
 
 [StructLayout(LayoutKind.Sequential, Size = 88)]
@@ -13,33 +13,33 @@ namespace cv
     [StructLayout(LayoutKind.Sequential, Size = 56)]
     internal struct Mat { }
     [StructLayout(LayoutKind.Sequential, Size = 36)]
-    internal struct tj { }
+    internal struct Matx33f { }
     [StructLayout(LayoutKind.Sequential, Size = 12)]
-    internal struct kh { }
+    internal struct Vec3f { }
     [StructLayout(LayoutKind.Sequential, Size = 12)]
-    internal struct tk { }
+    internal struct Point3f { }
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct kp { }
+    internal struct Vec2f { }
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct jq { }
+    internal struct Point { }
     [StructLayout(LayoutKind.Sequential, Size = 8)]
     internal struct ju { }
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct jm { }
+    internal struct Point2f { }
     [StructLayout(LayoutKind.Sequential, Size = 16)]
-    internal struct kr { }
+    internal struct Vec4f { }
     [StructLayout(LayoutKind.Sequential, Size = 16)]
     internal struct jw { }
     [StructLayout(LayoutKind.Sequential, Size = 16)]
     internal struct qk { }
     [StructLayout(LayoutKind.Sequential, Size = 16)]
-    internal struct tn { }
+    internal struct Vec4i { }
     [StructLayout(LayoutKind.Sequential, Size = 32)]
-    internal struct jp { }
+    internal struct Scalar { }
     [StructLayout(LayoutKind.Sequential, Size = 32)]
-    internal struct js { }
+    internal struct Vec4d { }
     [StructLayout(LayoutKind.Sequential, Size = 1)]
-    internal struct to { }
+    internal struct Matx_DetOp { }
     [StructLayout(LayoutKind.Sequential, Size = 1)]
     internal struct Matx_MatMulOp { }
 }

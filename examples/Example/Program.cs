@@ -8,10 +8,10 @@ unsafe
     for (int i = 0; i < 9; i++) {
         entries[i] = values[i];
     }
-    var m = Module1.bqm((cv.tj*)Module1.@new(36), entries);
-    var v = Module1.aqo((cv.kh*)Module1.@new(12), 1F, 2F, 3F);
+    var m = Module1.bqm((cv.Matx33f*)Module1.@new(36), entries);
+    var v = Module1.aqo((cv.Vec3f*)Module1.@new(12), 1F, 2F, 3F);
     Console.WriteLine("det = " + Module1.bty(null, m));
-    var d = (float*)Module1.bus((cv.kh*)Module1.@new(12), m, v, default);
+    var d = (float*)Module1.bus((cv.Vec3f*)Module1.@new(12), m, v, default);
     Console.WriteLine($"m * (1, 2, 3) = ({d[0]}, {d[1]}, {d[2]})");
 
     // A run of two vectors of points: (1, 2) (3, 4), and (5, 6).

@@ -84,7 +84,7 @@ public unsafe class ElementTests
         Assert.Equal(6, Module1.btw((std.ay*)end, (std.ir*)begin));
         Assert.Equal(-6, Module1.bua((std.px*)begin, (std.px*)end));
 
-        Module1.bun((std.qa*)end, (cv.jq*)points, null);
+        Module1.bun((std.qa*)end, (cv.Point*)points, null);
         Assert.True(Module1.bqb((std.bt*)begin, (std.bt*)end));
         Assert.Equal((int)points, (int)Module1.bqc((std.bg*)end));
         Assert.True(Module1.bqv(null, null));

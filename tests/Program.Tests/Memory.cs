@@ -10,7 +10,7 @@ internal static unsafe class Memory
         new System.Span<byte>(block, bytes).Fill(0xAB);
         return block;
     }
-    // A vector of cv.jq holding the given points, in storage of its own.
+    // A vector of cv.Point holding the given points, in storage of its own.
     internal static std.na* Points(params int[] coordinates)
     {
         var vector = (int*)Block(12);
