@@ -17,7 +17,7 @@ internal partial class Module1
     /// elements copied into it, and both end words just past the last. An empty source allocates
     /// nothing.
     /// </summary>
-    internal static unsafe std.na* axj(std.na* self, std.na* _Right)
+    internal static unsafe std.PointVector* axj(std.PointVector* self, std.PointVector* _Right)
     {
         int first = *(int*)(_Right);
         uint byteCount = (uint)(*(int*)((int)_Right+4) - first);
@@ -35,14 +35,14 @@ internal partial class Module1
     /// Copy constructor of a vector of cv.Point2f: the same 12-byte layout and 8-byte elements as
     /// axj's.
     /// </summary>
-    internal static unsafe std.qn* ayr(std.qn* self, std.qn* _Right)
+    internal static unsafe std.Point2fVector* ayr(std.Point2fVector* self, std.Point2fVector* _Right)
     {
-        return (std.qn*)axj((std.na*)self, (std.na*)_Right);
+        return (std.Point2fVector*)axj((std.PointVector*)self, (std.PointVector*)_Right);
     }
     /// <summary>
     /// Destructor of a vector of cv.Point: gives the storage back, then zeroes all three words.
     /// </summary>
-    internal static unsafe void bbc(std.na* self)
+    internal static unsafe void bbc(std.PointVector* self)
     {
         if (*(int*)(self) != 0) {
             delete((void*)*(int*)(self));
@@ -54,9 +54,9 @@ internal partial class Module1
     /// <summary>
     /// Destructor of a vector of cv.Point2f, the same layout as bbc's.
     /// </summary>
-    internal static unsafe void bcv(std.qn* self)
+    internal static unsafe void bcv(std.Point2fVector* self)
     {
-        bbc((std.na*)self);
+        bbc((std.PointVector*)self);
     }
     /// <summary>
     /// Mat's release: drops one reference, frees the buffer at datastart (24) when the last goes,
@@ -115,9 +115,9 @@ internal partial class Module1
         }
         return _Dest;
     }
-    internal static unsafe std.na* byx(std.na* _First, std.na* _Last, std.na* _Dest, std.rl* _Al, int _Pval, std._Nonscalar_ptr_iterator_tag tag)
+    internal static unsafe std.PointVector* byx(std.PointVector* _First, std.PointVector* _Last, std.PointVector* _Dest, std.rl* _Al, int _Pval, std._Nonscalar_ptr_iterator_tag tag)
     {
-        for (; _First != _Last; _First = (std.na*)((int)_First+12), _Dest = (std.na*)((int)_Dest+12)) {
+        for (; _First != _Last; _First = (std.PointVector*)((int)_First+12), _Dest = (std.PointVector*)((int)_Dest+12)) {
             brq((std.rj*)_Al, _Dest, _First);
         }
         return _Dest;
@@ -136,9 +136,9 @@ internal partial class Module1
         }
         return _Dest;
     }
-    internal static unsafe std.qn* bze(std.qn* _First, std.qn* _Last, std.qn* _Dest, std.sa* _Al, int _Pval, std._Nonscalar_ptr_iterator_tag tag)
+    internal static unsafe std.Point2fVector* bze(std.Point2fVector* _First, std.Point2fVector* _Last, std.Point2fVector* _Dest, std.sa* _Al, int _Pval, std._Nonscalar_ptr_iterator_tag tag)
     {
-        for (; _First != _Last; _First = (std.qn*)((int)_First+12), _Dest = (std.qn*)((int)_Dest+12)) {
+        for (; _First != _Last; _First = (std.Point2fVector*)((int)_First+12), _Dest = (std.Point2fVector*)((int)_Dest+12)) {
             bsf((std.ry*)_Al, _Dest, _First);
         }
         return _Dest;

@@ -333,7 +333,7 @@ internal partial class Module1
         }
         
     }
-    internal static unsafe std.na* brp(std.na* arg)
+    internal static unsafe std.PointVector* brp(std.PointVector* arg)
     {
         return arg;
     }
@@ -341,14 +341,14 @@ internal partial class Module1
     /// axj fills ptr from val. If axj throws, delete(original, ptr) runs before the exception
     /// continues.
     /// </summary>
-    internal static unsafe void brq(std.rj* allocator, std.na* ptr, std.na* val)
+    internal static unsafe void brq(std.rj* allocator, std.PointVector* ptr, std.PointVector* val)
     {
-        std.na* original = ptr;
+        std.PointVector* original = ptr;
         var constructed = false;
         try
         {
             if (ptr != null) {
-                axj((std.na*)ptr,(std.na*)val);
+                axj((std.PointVector*)ptr,(std.PointVector*)val);
             }
             constructed = true;
         }
@@ -360,18 +360,18 @@ internal partial class Module1
         }
         
     }
-    internal static unsafe std.na* brr(std.na* arg)
+    internal static unsafe std.PointVector* brr(std.PointVector* arg)
     {
         return arg;
     }
-    internal static unsafe void brs(std.rj* allocator, std.na* ptr, std.na* val)
+    internal static unsafe void brs(std.rj* allocator, std.PointVector* ptr, std.PointVector* val)
     {
-        std.na* original = ptr;
+        std.PointVector* original = ptr;
         var constructed = false;
         try
         {
             if (ptr != null) {
-                axj((std.na*)ptr,(std.na*)val);
+                axj((std.PointVector*)ptr,(std.PointVector*)val);
             }
             constructed = true;
         }
@@ -519,7 +519,7 @@ internal partial class Module1
         std._Nonscalar_ptr_iterator_tag ret = default(std._Nonscalar_ptr_iterator_tag);
         return ret;
     }
-    internal static unsafe std.qn* bse(std.qn* arg)
+    internal static unsafe std.Point2fVector* bse(std.Point2fVector* arg)
     {
         return arg;
     }
@@ -527,14 +527,14 @@ internal partial class Module1
     /// ayr fills ptr from val. If ayr throws, delete(original, ptr) runs before the exception
     /// continues.
     /// </summary>
-    internal static unsafe void bsf(std.ry* allocator, std.qn* ptr, std.qn* val)
+    internal static unsafe void bsf(std.ry* allocator, std.Point2fVector* ptr, std.Point2fVector* val)
     {
-        std.qn* original = ptr;
+        std.Point2fVector* original = ptr;
         var constructed = false;
         try
         {
             if (ptr != null) {
-                ayr((std.qn*)ptr,(std.qn*)val);
+                ayr((std.Point2fVector*)ptr,(std.Point2fVector*)val);
             }
             constructed = true;
         }
@@ -546,18 +546,18 @@ internal partial class Module1
         }
         
     }
-    internal static unsafe std.qn* bsg(std.qn* arg)
+    internal static unsafe std.Point2fVector* bsg(std.Point2fVector* arg)
     {
         return arg;
     }
-    internal static unsafe void bsh(std.ry* allocator, std.qn* ptr, std.qn* val)
+    internal static unsafe void bsh(std.ry* allocator, std.Point2fVector* ptr, std.Point2fVector* val)
     {
-        std.qn* original = ptr;
+        std.Point2fVector* original = ptr;
         var constructed = false;
         try
         {
             if (ptr != null) {
-                ayr((std.qn*)ptr,(std.qn*)val);
+                ayr((std.Point2fVector*)ptr,(std.Point2fVector*)val);
             }
             constructed = true;
         }
@@ -688,7 +688,7 @@ internal partial class Module1
     internal static unsafe void bor(cv.Point* _First, cv.Point* _Last, std.rg* _Al, std._Nonscalar_ptr_iterator_tag tag)
     {
     }
-    internal static unsafe std._Nonscalar_ptr_iterator_tag bsw(std.na* first, std.na* last)
+    internal static unsafe std._Nonscalar_ptr_iterator_tag bsw(std.PointVector* first, std.PointVector* last)
     {
         std._Nonscalar_ptr_iterator_tag ret = default(std._Nonscalar_ptr_iterator_tag);
         return ret;
@@ -696,12 +696,12 @@ internal partial class Module1
     /// <summary>
     /// Runs bbc on each 12-byte element under the same range rule as boq.
     /// </summary>
-    internal static unsafe void bos(std.na* _First, std.na* _Last, std.rl* _Al, std._Nonscalar_ptr_iterator_tag tag)
+    internal static unsafe void bos(std.PointVector* _First, std.PointVector* _Last, std.rl* _Al, std._Nonscalar_ptr_iterator_tag tag)
     {
         if (_First != _Last) {
             do {
                 bbc(_First);
-                _First = (std.na*)((int)_First+12);
+                _First = (std.PointVector*)((int)_First+12);
             } while (_First != _Last);
         }
         
@@ -762,7 +762,7 @@ internal partial class Module1
     {
         return byv(_First, _Last, _Dest, _Al, 0, default(std._Nonscalar_ptr_iterator_tag));
     }
-    internal static unsafe std.na* btc(std.na* _First, std.na* _Last, std.na* _Dest, std.rl* _Al)
+    internal static unsafe std.PointVector* btc(std.PointVector* _First, std.PointVector* _Last, std.PointVector* _Dest, std.rl* _Al)
     {
         return byx(_First, _Last, _Dest, _Al, 0, default(std._Nonscalar_ptr_iterator_tag));
     }
@@ -774,7 +774,7 @@ internal partial class Module1
     {
         return bzb(_First, _Last, _Dest, _Al, 0, default(std._Nonscalar_ptr_iterator_tag));
     }
-    internal static unsafe std._Nonscalar_ptr_iterator_tag btf(std.qn* first, std.qn* last)
+    internal static unsafe std._Nonscalar_ptr_iterator_tag btf(std.Point2fVector* first, std.Point2fVector* last)
     {
         std._Nonscalar_ptr_iterator_tag ret = default(std._Nonscalar_ptr_iterator_tag);
         return ret;
@@ -782,17 +782,17 @@ internal partial class Module1
     /// <summary>
     /// Runs bcv on each 12-byte element under the same range rule as boq.
     /// </summary>
-    internal static unsafe void bpd(std.qn* _First, std.qn* _Last, std.sa* _Al, std._Nonscalar_ptr_iterator_tag tag)
+    internal static unsafe void bpd(std.Point2fVector* _First, std.Point2fVector* _Last, std.sa* _Al, std._Nonscalar_ptr_iterator_tag tag)
     {
         if (_First != _Last) {
             do {
                 bcv(_First);
-                _First = (std.qn*)((int)_First+12);
+                _First = (std.Point2fVector*)((int)_First+12);
             } while (_First != _Last);
         }
         
     }
-    internal static unsafe std.qn* btg(std.qn* _First, std.qn* _Last, std.qn* _Dest, std.sa* _Al)
+    internal static unsafe std.Point2fVector* btg(std.Point2fVector* _First, std.Point2fVector* _Last, std.Point2fVector* _Dest, std.sa* _Al)
     {
         return bze(_First, _Last, _Dest, _Al, 0, default(std._Nonscalar_ptr_iterator_tag));
     }
@@ -865,14 +865,14 @@ internal partial class Module1
         }
         
     }
-    internal static unsafe void btq(std.rj* allocator, std.na* ptr, std.na* _Val)
+    internal static unsafe void btq(std.rj* allocator, std.PointVector* ptr, std.PointVector* _Val)
     {
-        std.na* original = ptr;
+        std.PointVector* original = ptr;
         var constructed = false;
         try
         {
             if (ptr != null) {
-                axj((std.na*)ptr,(std.na*)_Val);
+                axj((std.PointVector*)ptr,(std.PointVector*)_Val);
             }
             constructed = true;
         }
@@ -926,14 +926,14 @@ internal partial class Module1
         }
         
     }
-    internal static unsafe void btt(std.ry* allocator, std.qn* ptr, std.qn* _Val)
+    internal static unsafe void btt(std.ry* allocator, std.Point2fVector* ptr, std.Point2fVector* _Val)
     {
-        std.qn* original = ptr;
+        std.Point2fVector* original = ptr;
         var constructed = false;
         try
         {
             if (ptr != null) {
-                ayr((std.qn*)ptr,(std.qn*)_Val);
+                ayr((std.Point2fVector*)ptr,(std.Point2fVector*)_Val);
             }
             constructed = true;
         }
@@ -993,12 +993,12 @@ internal partial class Module1
     /// <summary>
     /// Copies the word at offset 0 of self into result. buc copies the word at offset 4 instead.
     /// </summary>
-    internal static unsafe std.qa* bub(std.na* self, std.qa* result)
+    internal static unsafe std.PointVectorIterator* bub(std.PointVector* self, std.PointVectorIterator* result)
     {
         *(int*)(result) = *(int*)(self);
         return result;
     }
-    internal static unsafe std.qa* buc(std.na* self, std.qa* result)
+    internal static unsafe std.PointVectorIterator* buc(std.PointVector* self, std.PointVectorIterator* result)
     {
         *(int*)((int)result) = *(int*)((int)self+4);
         return result;
@@ -1010,12 +1010,12 @@ internal partial class Module1
     /// <summary>
     /// Copies the word at offset 0 of self into result. bug copies the word at offset 4 instead.
     /// </summary>
-    internal static unsafe std.qb* buf(std.qn* self, std.qb* result)
+    internal static unsafe std.Point2fVectorIterator* buf(std.Point2fVector* self, std.Point2fVectorIterator* result)
     {
         *(int*)(result) = *(int*)(self);
         return result;
     }
-    internal static unsafe std.qb* bug(std.qn* self, std.qb* result)
+    internal static unsafe std.Point2fVectorIterator* bug(std.Point2fVector* self, std.Point2fVectorIterator* result)
     {
         *(int*)((int)result) = *(int*)((int)self+4);
         return result;
@@ -1049,7 +1049,7 @@ internal partial class Module1
     /// <summary>
     /// Stores the address _Parg in self. _Pvector is not read.
     /// </summary>
-    internal static unsafe std.qa* bun(std.qa* self, cv.Point* _Parg, std._Container_base0* _Pvector)
+    internal static unsafe std.PointVectorIterator* bun(std.PointVectorIterator* self, cv.Point* _Parg, std._Container_base0* _Pvector)
     {
         *(int*)(self) = (int)_Parg;
         return self;
@@ -1057,7 +1057,7 @@ internal partial class Module1
     /// <summary>
     /// Stores the address _Parg in self. _Pvector is not read.
     /// </summary>
-    internal static unsafe std.qb* buo(std.qb* self, cv.Point2f* _Parg, std._Container_base0* _Pvector)
+    internal static unsafe std.Point2fVectorIterator* buo(std.Point2fVectorIterator* self, cv.Point2f* _Parg, std._Container_base0* _Pvector)
     {
         *(int*)(self) = (int)_Parg;
         return self;

@@ -48,9 +48,9 @@ namespace std
 {
     // Vectors: first element at 0, end of the elements at 4, end of the storage at 8.
     [StructLayout(LayoutKind.Sequential, Size = 12)]
-    internal struct na { }
+    internal struct PointVector { }
     [StructLayout(LayoutKind.Sequential, Size = 12)]
-    internal struct qn { }
+    internal struct Point2fVector { }
 
     // Iterators: one pointer word.
     [StructLayout(LayoutKind.Sequential, Size = 4)]
@@ -66,9 +66,9 @@ namespace std
     [StructLayout(LayoutKind.Sequential, Size = 4)]
     internal struct px { }
     [StructLayout(LayoutKind.Sequential, Size = 4)]
-    internal struct qa { }
+    internal struct PointVectorIterator { }
     [StructLayout(LayoutKind.Sequential, Size = 4)]
-    internal struct qb { }
+    internal struct Point2fVectorIterator { }
 
     // Allocators and iterator-category tags: empty.
     [StructLayout(LayoutKind.Sequential, Size = 1)]

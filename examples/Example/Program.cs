@@ -26,7 +26,7 @@ unsafe
         run[3 * k + 1] = run[3 * k + 2] = (int)(points + vectors[k].Length);
     }
     var copy = (int*)Module1.@new(24);
-    Module1.btc((std.na*)run, (std.na*)(run + 6), (std.na*)copy, null);
+    Module1.btc((std.PointVector*)run, (std.PointVector*)(run + 6), (std.PointVector*)copy, null);
     for (int k = 0; k < 2; k++) {
         Console.Write("copy of vector " + k + ":");
         for (var p = (int*)copy[3 * k]; p != (int*)copy[3 * k + 1]; p += 2) {
@@ -34,6 +34,6 @@ unsafe
         }
         Console.WriteLine();
     }
-    Module1.bos((std.na*)run, (std.na*)(run + 6), null, default);
-    Module1.bos((std.na*)copy, (std.na*)(copy + 6), null, default);
+    Module1.bos((std.PointVector*)run, (std.PointVector*)(run + 6), null, default);
+    Module1.bos((std.PointVector*)copy, (std.PointVector*)(copy + 6), null, default);
 }

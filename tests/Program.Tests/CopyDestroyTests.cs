@@ -5,12 +5,12 @@ public unsafe class CopyDestroyTests
     [Fact]
     public void CopiedVectorsOwnTheirPointsAndDestroyingThemGivesTheStorageBack()
     {
-        var run = (std.na*)Memory.Block(24);
+        var run = (std.PointVector*)Memory.Block(24);
         *run = *Memory.Points(1, 2, 3, 4);
-        *(std.na*)((int)run + 12) = *Memory.Points(5, 6);
-        var copy = (std.na*)Memory.Block(24);
+        *(std.PointVector*)((int)run + 12) = *Memory.Points(5, 6);
+        var copy = (std.PointVector*)Memory.Block(24);
 
-        var end = Module1.btc(run, (std.na*)((int)run + 24), copy, null);
+        var end = Module1.btc(run, (std.PointVector*)((int)run + 24), copy, null);
 
         Assert.Equal((int)copy + 24, (int)end);
         for (int v = 0; v < 2; v++) {
@@ -24,7 +24,7 @@ public unsafe class CopyDestroyTests
         }
 
         var storage = *(int*)copy;
-        Module1.bos(copy, (std.na*)((int)copy + 24), null, default);
+        Module1.bos(copy, (std.PointVector*)((int)copy + 24), null, default);
 
         Assert.False(Memory.Mapped((void*)storage));
         Assert.Equal(new int[6], new System.Span<int>(copy, 6).ToArray());
@@ -57,7 +57,7 @@ public unsafe class CopyDestroyTests
         var vector = Memory.Points(1, 2);
         var dest = Memory.Block(12);
 
-        Assert.Equal((int)dest, (int)Module1.btc(vector, vector, (std.na*)dest, null));
+        Assert.Equal((int)dest, (int)Module1.btc(vector, vector, (std.PointVector*)dest, null));
         Module1.bos(vector, vector, null, default);
         Module1.bow((cv.Mat*)dest, (cv.Mat*)dest, null, default);
 

@@ -18,7 +18,7 @@ public unsafe class ElementTests
 
         Module1.bqx(null, null, val);
         Module1.brg(null, null, (cv.jw*)val);
-        Module1.brq(null, null, (std.na*)val);
+        Module1.brq(null, null, (std.PointVector*)val);
         Assert.Equal(new[] { 10, 11, 12, 13 }, new System.Span<int>(val, 4).ToArray());
     }
 
@@ -29,7 +29,7 @@ public unsafe class ElementTests
         var points = source[0];
         var place = (int*)Memory.Block(12);
 
-        Module1.brq(null, (std.na*)place, (std.na*)source);
+        Module1.brq(null, (std.PointVector*)place, (std.PointVector*)source);
 
         Assert.NotEqual(points, place[0]);
         Assert.Equal(place[0] + 16, place[1]);
@@ -37,7 +37,7 @@ public unsafe class ElementTests
         Assert.Equal(new[] { 0, 1, 4, 9 }, new System.Span<int>((int*)place[0], 4).ToArray());
 
         source[1] = source[0];
-        Module1.bsf(null, (std.qn*)place, (std.qn*)source);
+        Module1.bsf(null, (std.Point2fVector*)place, (std.Point2fVector*)source);
         Assert.Equal(new int[3], new System.Span<int>(place, 3).ToArray());
     }
 
@@ -77,14 +77,14 @@ public unsafe class ElementTests
         var begin = (int*)Memory.Block(4);
         var end = (int*)Memory.Block(4);
 
-        Module1.bub((std.na*)vector, (std.qa*)begin);
-        Module1.bug((std.qn*)vector, (std.qb*)end);
+        Module1.bub((std.PointVector*)vector, (std.PointVectorIterator*)begin);
+        Module1.bug((std.Point2fVector*)vector, (std.Point2fVectorIterator*)end);
         Assert.Equal((int)points, *begin);
         Assert.Equal((int)(points + 6), *end);
         Assert.Equal(6, Module1.btw((std.ay*)end, (std.ir*)begin));
         Assert.Equal(-6, Module1.bua((std.px*)begin, (std.px*)end));
 
-        Module1.bun((std.qa*)end, (cv.Point*)points, null);
+        Module1.bun((std.PointVectorIterator*)end, (cv.Point*)points, null);
         Assert.True(Module1.bqb((std.bt*)begin, (std.bt*)end));
         Assert.Equal((int)points, (int)Module1.bqc((std.bg*)end));
         Assert.True(Module1.bqv(null, null));

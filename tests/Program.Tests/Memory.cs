@@ -11,7 +11,7 @@ internal static unsafe class Memory
         return block;
     }
     // A vector of cv.Point holding the given points, in storage of its own.
-    internal static std.na* Points(params int[] coordinates)
+    internal static std.PointVector* Points(params int[] coordinates)
     {
         var vector = (int*)Block(12);
         var storage = (int*)Module1.@new((uint)(4 * coordinates.Length));
@@ -20,7 +20,7 @@ internal static unsafe class Memory
         }
         vector[0] = (int)storage;
         vector[1] = vector[2] = (int)(storage + coordinates.Length);
-        return (std.na*)vector;
+        return (std.PointVector*)vector;
     }
     [DllImport("libc")]
     private static extern int msync(void* addr, nuint length, int flags);
