@@ -101,24 +101,24 @@ internal partial class Module1
         }
         return _Dest;
     }
-    internal static unsafe Answer_* byt(Answer_* _First, Answer_* _Last, Answer_* _Dest, std.rb* _Al, int _Pval, std._Nonscalar_ptr_iterator_tag tag)
+    internal static unsafe Answer_* byt(Answer_* _First, Answer_* _Last, Answer_* _Dest, std.AnswerWrapAlloc* _Al, int _Pval, std._Nonscalar_ptr_iterator_tag tag)
     {
         for (; _First != _Last; _First = (Answer_*)((int)_First+88), _Dest = (Answer_*)((int)_Dest+88)) {
             memmove(_Dest, _First, 88);
         }
         return _Dest;
     }
-    internal static unsafe cv.Point* byv(cv.Point* _First, cv.Point* _Last, cv.Point* _Dest, std.rg* _Al, int _Pval, std._Nonscalar_ptr_iterator_tag tag)
+    internal static unsafe cv.Point* byv(cv.Point* _First, cv.Point* _Last, cv.Point* _Dest, std.PointWrapAlloc* _Al, int _Pval, std._Nonscalar_ptr_iterator_tag tag)
     {
         for (; _First != _Last; _First = (cv.Point*)((int)_First+8), _Dest = (cv.Point*)((int)_Dest+8)) {
-            bro((std.re*)_Al, _Dest, _First);
+            bro((std.PointAllocator*)_Al, _Dest, _First);
         }
         return _Dest;
     }
-    internal static unsafe std.PointVector* byx(std.PointVector* _First, std.PointVector* _Last, std.PointVector* _Dest, std.rl* _Al, int _Pval, std._Nonscalar_ptr_iterator_tag tag)
+    internal static unsafe std.PointVector* byx(std.PointVector* _First, std.PointVector* _Last, std.PointVector* _Dest, std.PointVectorWrapAlloc* _Al, int _Pval, std._Nonscalar_ptr_iterator_tag tag)
     {
         for (; _First != _Last; _First = (std.PointVector*)((int)_First+12), _Dest = (std.PointVector*)((int)_Dest+12)) {
-            brq((std.rj*)_Al, _Dest, _First);
+            brq((std.PointVectorAllocator*)_Al, _Dest, _First);
         }
         return _Dest;
     }
@@ -136,21 +136,21 @@ internal partial class Module1
         }
         return _Dest;
     }
-    internal static unsafe std.Point2fVector* bze(std.Point2fVector* _First, std.Point2fVector* _Last, std.Point2fVector* _Dest, std.sa* _Al, int _Pval, std._Nonscalar_ptr_iterator_tag tag)
+    internal static unsafe std.Point2fVector* bze(std.Point2fVector* _First, std.Point2fVector* _Last, std.Point2fVector* _Dest, std.Point2fVectorWrapAlloc* _Al, int _Pval, std._Nonscalar_ptr_iterator_tag tag)
     {
         for (; _First != _Last; _First = (std.Point2fVector*)((int)_First+12), _Dest = (std.Point2fVector*)((int)_Dest+12)) {
-            bsf((std.ry*)_Al, _Dest, _First);
+            bsf((std.Point2fVectorAllocator*)_Al, _Dest, _First);
         }
         return _Dest;
     }
-    internal static unsafe cv.Point2f* bzh(cv.Point2f* _First, cv.Point2f* _Last, cv.Point2f* _Dest, std.sf* _Al, int _Pval, std._Nonscalar_ptr_iterator_tag tag)
+    internal static unsafe cv.Point2f* bzh(cv.Point2f* _First, cv.Point2f* _Last, cv.Point2f* _Dest, std.Point2fWrapAlloc* _Al, int _Pval, std._Nonscalar_ptr_iterator_tag tag)
     {
         for (; _First != _Last; _First = (cv.Point2f*)((int)_First+8), _Dest = (cv.Point2f*)((int)_Dest+8)) {
-            bsi((std.sd*)_Al, _Dest, _First);
+            bsi((std.Point2fAllocator*)_Al, _Dest, _First);
         }
         return _Dest;
     }
-    internal static unsafe PartitionData* bzk(PartitionData* _First, PartitionData* _Last, PartitionData* _Dest, std.sk* _Al, int _Pval, std._Nonscalar_ptr_iterator_tag tag)
+    internal static unsafe PartitionData* bzk(PartitionData* _First, PartitionData* _Last, PartitionData* _Dest, std.PartitionDataWrapAlloc* _Al, int _Pval, std._Nonscalar_ptr_iterator_tag tag)
     {
         for (; _First != _Last; _First = (PartitionData*)((int)_First+104), _Dest = (PartitionData*)((int)_Dest+104)) {
             memmove(_Dest, _First, 104);

@@ -164,7 +164,7 @@ internal partial class Module1
     /// constructed. If the copy throws, the finally block calls delete(original, ptr) and the
     /// exception continues.
     /// </summary>
-    internal static unsafe void bqx(std.hb* allocator, int* ptr, int* val)
+    internal static unsafe void bqx(std.IntAllocator* allocator, int* ptr, int* val)
     {
         int* original = ptr;
         var constructed = false;
@@ -191,7 +191,7 @@ internal partial class Module1
     /// <summary>
     /// Same construct-and-clean-up pattern as bqx.
     /// </summary>
-    internal static unsafe void bqz(std.hb* allocator, int* ptr, int* val)
+    internal static unsafe void bqz(std.IntAllocator* allocator, int* ptr, int* val)
     {
         int* original = ptr;
         var constructed = false;
@@ -218,14 +218,14 @@ internal partial class Module1
     /// Same copy as bqx but without the cleanup path. A fault during the copy propagates with no
     /// call to delete.
     /// </summary>
-    internal static unsafe void brb(std.hb* allocator, int* ptr, int* val)
+    internal static unsafe void brb(std.IntAllocator* allocator, int* ptr, int* val)
     {
         if (ptr != null) {
             *ptr = *val;
         }
         
     }
-    internal static unsafe void brc(std.hb* allocator, int* ptr)
+    internal static unsafe void brc(std.IntAllocator* allocator, int* ptr)
     {
     }
     /// <summary>
@@ -313,7 +313,7 @@ internal partial class Module1
     /// <summary>
     /// Copies two ints into ptr under the same cleanup rule as bqx.
     /// </summary>
-    internal static unsafe void bro(std.re* allocator, cv.Point* ptr, cv.Point* val)
+    internal static unsafe void bro(std.PointAllocator* allocator, cv.Point* ptr, cv.Point* val)
     {
         cv.Point* original = ptr;
         var constructed = false;
@@ -341,7 +341,7 @@ internal partial class Module1
     /// axj fills ptr from val. If axj throws, delete(original, ptr) runs before the exception
     /// continues.
     /// </summary>
-    internal static unsafe void brq(std.rj* allocator, std.PointVector* ptr, std.PointVector* val)
+    internal static unsafe void brq(std.PointVectorAllocator* allocator, std.PointVector* ptr, std.PointVector* val)
     {
         std.PointVector* original = ptr;
         var constructed = false;
@@ -364,7 +364,7 @@ internal partial class Module1
     {
         return arg;
     }
-    internal static unsafe void brs(std.rj* allocator, std.PointVector* ptr, std.PointVector* val)
+    internal static unsafe void brs(std.PointVectorAllocator* allocator, std.PointVector* ptr, std.PointVector* val)
     {
         std.PointVector* original = ptr;
         var constructed = false;
@@ -527,7 +527,7 @@ internal partial class Module1
     /// ayr fills ptr from val. If ayr throws, delete(original, ptr) runs before the exception
     /// continues.
     /// </summary>
-    internal static unsafe void bsf(std.ry* allocator, std.Point2fVector* ptr, std.Point2fVector* val)
+    internal static unsafe void bsf(std.Point2fVectorAllocator* allocator, std.Point2fVector* ptr, std.Point2fVector* val)
     {
         std.Point2fVector* original = ptr;
         var constructed = false;
@@ -550,7 +550,7 @@ internal partial class Module1
     {
         return arg;
     }
-    internal static unsafe void bsh(std.ry* allocator, std.Point2fVector* ptr, std.Point2fVector* val)
+    internal static unsafe void bsh(std.Point2fVectorAllocator* allocator, std.Point2fVector* ptr, std.Point2fVector* val)
     {
         std.Point2fVector* original = ptr;
         var constructed = false;
@@ -572,7 +572,7 @@ internal partial class Module1
     /// <summary>
     /// Copies two floats into ptr under the same cleanup rule as bqx.
     /// </summary>
-    internal static unsafe void bsi(std.sd* allocator, cv.Point2f* ptr, cv.Point2f* val)
+    internal static unsafe void bsi(std.Point2fAllocator* allocator, cv.Point2f* ptr, cv.Point2f* val)
     {
         cv.Point2f* original = ptr;
         var constructed = false;
@@ -607,7 +607,7 @@ internal partial class Module1
     /// <summary>
     /// Copies one float under the same cleanup rule as bqx.
     /// </summary>
-    internal static unsafe void bsp(std.hz* allocator, float* ptr, float* val)
+    internal static unsafe void bsp(std.FloatAllocator* allocator, float* ptr, float* val)
     {
         float* original = ptr;
         var constructed = false;
@@ -633,7 +633,7 @@ internal partial class Module1
     /// <summary>
     /// Copies one float only when ptr is non-null, with no cleanup path.
     /// </summary>
-    internal static unsafe void bsr(std.hz* allocator, float* ptr, float* val)
+    internal static unsafe void bsr(std.FloatAllocator* allocator, float* ptr, float* val)
     {
         if (ptr != null) {
             *ptr = *val;
@@ -649,7 +649,7 @@ internal partial class Module1
     /// <summary>
     /// Does nothing for any range; no element is visited.
     /// </summary>
-    internal static unsafe void boo(int* _First, int* _Last, std.hd* _Al, std._Scalar_ptr_iterator_tag tag)
+    internal static unsafe void boo(int* _First, int* _Last, std.IntWrapAlloc* _Al, std._Scalar_ptr_iterator_tag tag)
     {
     }
     internal static unsafe std._Nonscalar_ptr_iterator_tag bst(cv.jw* first, cv.jw* last)
@@ -670,7 +670,7 @@ internal partial class Module1
     /// does nothing. The loop stops only on equality, so _Last must be a whole number of strides
     /// past _First.
     /// </summary>
-    internal static unsafe void boq(Answer_* _First, Answer_* _Last, std.rb* _Al, std._Nonscalar_ptr_iterator_tag tag)
+    internal static unsafe void boq(Answer_* _First, Answer_* _Last, std.AnswerWrapAlloc* _Al, std._Nonscalar_ptr_iterator_tag tag)
     {
         if (_First != _Last) {
             do {
@@ -685,7 +685,7 @@ internal partial class Module1
         std._Nonscalar_ptr_iterator_tag ret = default(std._Nonscalar_ptr_iterator_tag);
         return ret;
     }
-    internal static unsafe void bor(cv.Point* _First, cv.Point* _Last, std.rg* _Al, std._Nonscalar_ptr_iterator_tag tag)
+    internal static unsafe void bor(cv.Point* _First, cv.Point* _Last, std.PointWrapAlloc* _Al, std._Nonscalar_ptr_iterator_tag tag)
     {
     }
     internal static unsafe std._Nonscalar_ptr_iterator_tag bsw(std.PointVector* first, std.PointVector* last)
@@ -696,7 +696,7 @@ internal partial class Module1
     /// <summary>
     /// Runs bbc on each 12-byte element under the same range rule as boq.
     /// </summary>
-    internal static unsafe void bos(std.PointVector* _First, std.PointVector* _Last, std.rl* _Al, std._Nonscalar_ptr_iterator_tag tag)
+    internal static unsafe void bos(std.PointVector* _First, std.PointVector* _Last, std.PointVectorWrapAlloc* _Al, std._Nonscalar_ptr_iterator_tag tag)
     {
         if (_First != _Last) {
             do {
@@ -712,7 +712,7 @@ internal partial class Module1
     internal static unsafe void bou(cv.ju* _First, cv.ju* _Last, std.rv* _Al, std._Nonscalar_ptr_iterator_tag tag)
     {
     }
-    internal static unsafe int* bsx(int* _First, int* _Last, int* _Dest, std.hd* _Al)
+    internal static unsafe int* bsx(int* _First, int* _Last, int* _Dest, std.IntWrapAlloc* _Al)
     {
         // Same span rule as bmz. memmove returns _Dest, so the result is again just past the last
         // int written.
@@ -724,7 +724,7 @@ internal partial class Module1
         std._Nonscalar_ptr_iterator_tag ret = default(std._Nonscalar_ptr_iterator_tag);
         return ret;
     }
-    internal static unsafe void bow(cv.Mat* _First, cv.Mat* _Last, std.qr* _Al, std._Nonscalar_ptr_iterator_tag tag)
+    internal static unsafe void bow(cv.Mat* _First, cv.Mat* _Last, std.MatWrapAlloc* _Al, std._Nonscalar_ptr_iterator_tag tag)
     {
         if (_First != _Last) {
             // Each element is 56 bytes. _Cur tracks the word at offset 44 inside the current
@@ -754,15 +754,15 @@ internal partial class Module1
     {
         return byr(_First, _Last, _Dest, _Al, 0, default(std._Nonscalar_ptr_iterator_tag));
     }
-    internal static unsafe Answer_* bta(Answer_* _First, Answer_* _Last, Answer_* _Dest, std.rb* _Al)
+    internal static unsafe Answer_* bta(Answer_* _First, Answer_* _Last, Answer_* _Dest, std.AnswerWrapAlloc* _Al)
     {
         return byt(_First, _Last, _Dest, _Al, 0, default(std._Nonscalar_ptr_iterator_tag));
     }
-    internal static unsafe cv.Point* btb(cv.Point* _First, cv.Point* _Last, cv.Point* _Dest, std.rg* _Al)
+    internal static unsafe cv.Point* btb(cv.Point* _First, cv.Point* _Last, cv.Point* _Dest, std.PointWrapAlloc* _Al)
     {
         return byv(_First, _Last, _Dest, _Al, 0, default(std._Nonscalar_ptr_iterator_tag));
     }
-    internal static unsafe std.PointVector* btc(std.PointVector* _First, std.PointVector* _Last, std.PointVector* _Dest, std.rl* _Al)
+    internal static unsafe std.PointVector* btc(std.PointVector* _First, std.PointVector* _Last, std.PointVector* _Dest, std.PointVectorWrapAlloc* _Al)
     {
         return byx(_First, _Last, _Dest, _Al, 0, default(std._Nonscalar_ptr_iterator_tag));
     }
@@ -782,7 +782,7 @@ internal partial class Module1
     /// <summary>
     /// Runs bcv on each 12-byte element under the same range rule as boq.
     /// </summary>
-    internal static unsafe void bpd(std.Point2fVector* _First, std.Point2fVector* _Last, std.sa* _Al, std._Nonscalar_ptr_iterator_tag tag)
+    internal static unsafe void bpd(std.Point2fVector* _First, std.Point2fVector* _Last, std.Point2fVectorWrapAlloc* _Al, std._Nonscalar_ptr_iterator_tag tag)
     {
         if (_First != _Last) {
             do {
@@ -792,7 +792,7 @@ internal partial class Module1
         }
         
     }
-    internal static unsafe std.Point2fVector* btg(std.Point2fVector* _First, std.Point2fVector* _Last, std.Point2fVector* _Dest, std.sa* _Al)
+    internal static unsafe std.Point2fVector* btg(std.Point2fVector* _First, std.Point2fVector* _Last, std.Point2fVector* _Dest, std.Point2fVectorWrapAlloc* _Al)
     {
         return bze(_First, _Last, _Dest, _Al, 0, default(std._Nonscalar_ptr_iterator_tag));
     }
@@ -801,10 +801,10 @@ internal partial class Module1
         std._Nonscalar_ptr_iterator_tag ret = default(std._Nonscalar_ptr_iterator_tag);
         return ret;
     }
-    internal static unsafe void bpf(cv.Point2f* _First, cv.Point2f* _Last, std.sf* _Al, std._Nonscalar_ptr_iterator_tag tag)
+    internal static unsafe void bpf(cv.Point2f* _First, cv.Point2f* _Last, std.Point2fWrapAlloc* _Al, std._Nonscalar_ptr_iterator_tag tag)
     {
     }
-    internal static unsafe cv.Point2f* bti(cv.Point2f* _First, cv.Point2f* _Last, cv.Point2f* _Dest, std.sf* _Al)
+    internal static unsafe cv.Point2f* bti(cv.Point2f* _First, cv.Point2f* _Last, cv.Point2f* _Dest, std.Point2fWrapAlloc* _Al)
     {
         return bzh(_First, _Last, _Dest, _Al, 0, default(std._Nonscalar_ptr_iterator_tag));
     }
@@ -816,7 +816,7 @@ internal partial class Module1
     /// <summary>
     /// Runs avv on each 104-byte element under the same range rule as boq.
     /// </summary>
-    internal static unsafe void bph(PartitionData* _First, PartitionData* _Last, std.sk* _Al, std._Nonscalar_ptr_iterator_tag tag)
+    internal static unsafe void bph(PartitionData* _First, PartitionData* _Last, std.PartitionDataWrapAlloc* _Al, std._Nonscalar_ptr_iterator_tag tag)
     {
         if (_First != _Last) {
             do {
@@ -826,17 +826,17 @@ internal partial class Module1
         }
         
     }
-    internal static unsafe PartitionData* btk(PartitionData* _First, PartitionData* _Last, PartitionData* _Dest, std.sk* _Al)
+    internal static unsafe PartitionData* btk(PartitionData* _First, PartitionData* _Last, PartitionData* _Dest, std.PartitionDataWrapAlloc* _Al)
     {
         return bzk(_First, _Last, _Dest, _Al, 0, default(std._Nonscalar_ptr_iterator_tag));
     }
-    internal static unsafe float* btl(float* _First, float* _Last, float* _Dest, std.ix* _Al)
+    internal static unsafe float* btl(float* _First, float* _Last, float* _Dest, std.FloatWrapAlloc* _Al)
     {
         // Same span rule as bmz, applied to floats.
         uint byteCount = (uint)(((int)_Last - (int)_First) >> 2 << 2);
         return (float*)((int)memmove((void*)_Dest, (void*)_First, byteCount) + (int)byteCount);
     }
-    internal static unsafe void btn(std.hb* allocator, int* ptr, int* _Val)
+    internal static unsafe void btn(std.IntAllocator* allocator, int* ptr, int* _Val)
     {
         if (ptr != null) {
             *ptr = *_Val;
@@ -865,7 +865,7 @@ internal partial class Module1
         }
         
     }
-    internal static unsafe void btq(std.rj* allocator, std.PointVector* ptr, std.PointVector* _Val)
+    internal static unsafe void btq(std.PointVectorAllocator* allocator, std.PointVector* ptr, std.PointVector* _Val)
     {
         std.PointVector* original = ptr;
         var constructed = false;
@@ -926,7 +926,7 @@ internal partial class Module1
         }
         
     }
-    internal static unsafe void btt(std.ry* allocator, std.Point2fVector* ptr, std.Point2fVector* _Val)
+    internal static unsafe void btt(std.Point2fVectorAllocator* allocator, std.Point2fVector* ptr, std.Point2fVector* _Val)
     {
         std.Point2fVector* original = ptr;
         var constructed = false;
@@ -945,7 +945,7 @@ internal partial class Module1
         }
         
     }
-    internal static unsafe void btv(std.hz* allocator, float* ptr, float* _Val)
+    internal static unsafe void btv(std.FloatAllocator* allocator, float* ptr, float* _Val)
     {
         if (ptr != null) {
             *ptr = *_Val;
@@ -1003,7 +1003,7 @@ internal partial class Module1
         *(int*)((int)result) = *(int*)((int)self+4);
         return result;
     }
-    internal static unsafe std.rg* bue(std.rg* self, std.rg* result)
+    internal static unsafe std.PointWrapAlloc* bue(std.PointWrapAlloc* self, std.PointWrapAlloc* result)
     {
         return result;
     }
@@ -1020,7 +1020,7 @@ internal partial class Module1
         *(int*)((int)result) = *(int*)((int)self+4);
         return result;
     }
-    internal static unsafe std.sf* bui(std.sf* self, std.sf* result)
+    internal static unsafe std.Point2fWrapAlloc* bui(std.Point2fWrapAlloc* self, std.Point2fWrapAlloc* result)
     {
         return result;
     }
@@ -1030,19 +1030,19 @@ internal partial class Module1
     internal static unsafe void buk(std.px* self, std.px* other)
     {
     }
-    internal static unsafe std.rg* bfe(std.rg* self, std.re* _Right)
+    internal static unsafe std.PointWrapAlloc* bfe(std.PointWrapAlloc* self, std.PointAllocator* _Right)
     {
         return self;
     }
-    internal static unsafe std.re* bul(std.re* self, std.re* _Al)
+    internal static unsafe std.PointAllocator* bul(std.PointAllocator* self, std.PointAllocator* _Al)
     {
         return self;
     }
-    internal static unsafe std.sf* bgy(std.sf* self, std.sd* _Right)
+    internal static unsafe std.Point2fWrapAlloc* bgy(std.Point2fWrapAlloc* self, std.Point2fAllocator* _Right)
     {
         return self;
     }
-    internal static unsafe std.sd* bum(std.sd* self, std.sd* _Al)
+    internal static unsafe std.Point2fAllocator* bum(std.Point2fAllocator* self, std.Point2fAllocator* _Al)
     {
         return self;
     }
@@ -1062,21 +1062,21 @@ internal partial class Module1
         *(int*)(self) = (int)_Parg;
         return self;
     }
-    internal static unsafe std.re* bup(std.re* self, std.re* result)
+    internal static unsafe std.PointAllocator* bup(std.PointAllocator* self, std.PointAllocator* result)
     {
         return result;
     }
     [SpecialName]
-    internal static unsafe std.re* bbe(std.re* self, std.re* other)
+    internal static unsafe std.PointAllocator* bbe(std.PointAllocator* self, std.PointAllocator* other)
     {
         return self;
     }
-    internal static unsafe std.sd* buq(std.sd* self, std.sd* result)
+    internal static unsafe std.Point2fAllocator* buq(std.Point2fAllocator* self, std.Point2fAllocator* result)
     {
         return result;
     }
     [SpecialName]
-    internal static unsafe std.sd* bcx(std.sd* self, std.sd* other)
+    internal static unsafe std.Point2fAllocator* bcx(std.Point2fAllocator* self, std.Point2fAllocator* other)
     {
         return self;
     }

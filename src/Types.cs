@@ -70,35 +70,36 @@ namespace std
     [StructLayout(LayoutKind.Sequential, Size = 4)]
     internal struct Point2fVectorIterator { }
 
-    // Allocators and iterator-category tags: empty.
+    // Allocators and iterator-category tags: empty. An element type's WrapAlloc is made from its
+    // Allocator (bfe, bgy) and is the one that the range helpers take.
     [StructLayout(LayoutKind.Sequential, Size = 1)]
     internal struct gk { }
     [StructLayout(LayoutKind.Sequential, Size = 1)]
     internal struct gm { }
     [StructLayout(LayoutKind.Sequential, Size = 1)]
-    internal struct hb { }
+    internal struct IntAllocator { }
     [StructLayout(LayoutKind.Sequential, Size = 1)]
-    internal struct hd { }
+    internal struct IntWrapAlloc { }
     [StructLayout(LayoutKind.Sequential, Size = 1)]
-    internal struct hz { }
+    internal struct FloatAllocator { }
     [StructLayout(LayoutKind.Sequential, Size = 1)]
-    internal struct ix { }
+    internal struct FloatWrapAlloc { }
     [StructLayout(LayoutKind.Sequential, Size = 1)]
-    internal struct qr { }
+    internal struct MatWrapAlloc { }
     [StructLayout(LayoutKind.Sequential, Size = 1)]
     internal struct qu { }
     [StructLayout(LayoutKind.Sequential, Size = 1)]
     internal struct qw { }
     [StructLayout(LayoutKind.Sequential, Size = 1)]
-    internal struct rb { }
+    internal struct AnswerWrapAlloc { }
     [StructLayout(LayoutKind.Sequential, Size = 1)]
-    internal struct re { }
+    internal struct PointAllocator { }
     [StructLayout(LayoutKind.Sequential, Size = 1)]
-    internal struct rg { }
+    internal struct PointWrapAlloc { }
     [StructLayout(LayoutKind.Sequential, Size = 1)]
-    internal struct rj { }
+    internal struct PointVectorAllocator { }
     [StructLayout(LayoutKind.Sequential, Size = 1)]
-    internal struct rl { }
+    internal struct PointVectorWrapAlloc { }
     [StructLayout(LayoutKind.Sequential, Size = 1)]
     internal struct ro { }
     [StructLayout(LayoutKind.Sequential, Size = 1)]
@@ -108,15 +109,15 @@ namespace std
     [StructLayout(LayoutKind.Sequential, Size = 1)]
     internal struct rv { }
     [StructLayout(LayoutKind.Sequential, Size = 1)]
-    internal struct ry { }
+    internal struct Point2fVectorAllocator { }
     [StructLayout(LayoutKind.Sequential, Size = 1)]
-    internal struct sa { }
+    internal struct Point2fVectorWrapAlloc { }
     [StructLayout(LayoutKind.Sequential, Size = 1)]
-    internal struct sd { }
+    internal struct Point2fAllocator { }
     [StructLayout(LayoutKind.Sequential, Size = 1)]
-    internal struct sf { }
+    internal struct Point2fWrapAlloc { }
     [StructLayout(LayoutKind.Sequential, Size = 1)]
-    internal struct sk { }
+    internal struct PartitionDataWrapAlloc { }
     [StructLayout(LayoutKind.Sequential, Size = 1)]
     internal struct _Container_base0 { }
     [StructLayout(LayoutKind.Sequential, Size = 1)]
