@@ -92,7 +92,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe cv.Matx33f* bqm(cv.Matx33f* self)
     {
-        *(float*)((int)self) = 0F;
+        *(float*)(self) = 0F;
         *(float*)((int)self+4) = 0F;
         *(float*)((int)self+8) = 0F;
         *(float*)((int)self+12) = 0F;
@@ -146,11 +146,11 @@ internal partial class Module1
         *(int*)((int)self+12) = *(int*)((int)vals+12);
         return self;
     }
-    internal static unsafe cv.Point3f* bqs(cv.Point3f* self, float @_x, float @_y, float @_z)
+    internal static unsafe cv.Point3f* bqs(cv.Point3f* self, float _x, float _y, float _z)
     {
-        *(float*)(self) = @_x;
-        *(float*)((int)self+4) = @_y;
-        *(float*)((int)self+8) = @_z;
+        *(float*)(self) = _x;
+        *(float*)((int)self+4) = _y;
+        *(float*)((int)self+8) = _z;
         return self;
     }
     [return: MarshalAs(UnmanagedType.U1)]
@@ -161,12 +161,11 @@ internal partial class Module1
     }
     /// <summary>
     /// Copies *val into *ptr when ptr is non-null. A null ptr writes nothing but still counts as
-    /// constructed. If the copy throws, the finally block calls delete(original, ptr) and the
+    /// constructed. If the copy throws, the finally block calls delete(ptr, ptr) and the
     /// exception continues.
     /// </summary>
     internal static unsafe void bqx(std.IntAllocator* allocator, int* ptr, int* val)
     {
-        int* original = ptr;
         var constructed = false;
         try
         {
@@ -179,7 +178,7 @@ internal partial class Module1
         finally
         {
             if (!constructed) {
-                delete(original, ptr);
+                delete(ptr, ptr);
             }
         }
         
@@ -193,7 +192,6 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void bqz(std.IntAllocator* allocator, int* ptr, int* val)
     {
-        int* original = ptr;
         var constructed = false;
         try
         {
@@ -205,7 +203,7 @@ internal partial class Module1
         finally
         {
             if (!constructed) {
-                delete(original, ptr);
+                delete(ptr, ptr);
             }
         }
         
@@ -233,8 +231,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe std._Scalar_ptr_iterator_tag brd(int* first, int* last)
     {
-        std._Scalar_ptr_iterator_tag ret = default(std._Scalar_ptr_iterator_tag);
-        return ret;
+        return default;
     }
     internal static unsafe int* bmz(int* _First, int* _Last, int* _Dest, std._Scalar_ptr_iterator_tag tag)
     {
@@ -256,7 +253,6 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void brg(std.qu* allocator, cv.jw* ptr, cv.jw* val)
     {
-        cv.jw* original = ptr;
         var constructed = false;
         try
         {
@@ -271,7 +267,7 @@ internal partial class Module1
         finally
         {
             if (!constructed) {
-                delete(original, ptr);
+                delete(ptr, ptr);
             }
         }
         
@@ -282,7 +278,6 @@ internal partial class Module1
     }
     internal static unsafe void bri(std.qu* allocator, cv.jw* ptr, cv.jw* val)
     {
-        cv.jw* original = ptr;
         var constructed = false;
         try
         {
@@ -297,7 +292,7 @@ internal partial class Module1
         finally
         {
             if (!constructed) {
-                delete(original, ptr);
+                delete(ptr, ptr);
             }
         }
         
@@ -315,7 +310,6 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void bro(std.PointAllocator* allocator, cv.Point* ptr, cv.Point* val)
     {
-        cv.Point* original = ptr;
         var constructed = false;
         try
         {
@@ -328,7 +322,7 @@ internal partial class Module1
         finally
         {
             if (!constructed) {
-                delete(original, ptr);
+                delete(ptr, ptr);
             }
         }
         
@@ -338,24 +332,23 @@ internal partial class Module1
         return arg;
     }
     /// <summary>
-    /// axj fills ptr from val. If axj throws, delete(original, ptr) runs before the exception
+    /// axj fills ptr from val. If axj throws, delete(ptr, ptr) runs before the exception
     /// continues.
     /// </summary>
     internal static unsafe void brq(std.PointVectorAllocator* allocator, std.PointVector* ptr, std.PointVector* val)
     {
-        std.PointVector* original = ptr;
         var constructed = false;
         try
         {
             if (ptr != null) {
-                axj((std.PointVector*)ptr,(std.PointVector*)val);
+                axj(ptr, val);
             }
             constructed = true;
         }
         finally
         {
             if (!constructed) {
-                delete(original, ptr);
+                delete(ptr, ptr);
             }
         }
         
@@ -366,19 +359,18 @@ internal partial class Module1
     }
     internal static unsafe void brs(std.PointVectorAllocator* allocator, std.PointVector* ptr, std.PointVector* val)
     {
-        std.PointVector* original = ptr;
         var constructed = false;
         try
         {
             if (ptr != null) {
-                axj((std.PointVector*)ptr,(std.PointVector*)val);
+                axj(ptr, val);
             }
             constructed = true;
         }
         finally
         {
             if (!constructed) {
-                delete(original, ptr);
+                delete(ptr, ptr);
             }
         }
         
@@ -392,7 +384,6 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void bru(std.ro* allocator, cv.qk* ptr, cv.qk* val)
     {
-        cv.qk* original = ptr;
         var constructed = false;
         try
         {
@@ -407,7 +398,7 @@ internal partial class Module1
         finally
         {
             if (!constructed) {
-                delete(original, ptr);
+                delete(ptr, ptr);
             }
         }
         
@@ -418,7 +409,6 @@ internal partial class Module1
     }
     internal static unsafe void brw(std.ro* allocator, cv.qk* ptr, cv.qk* val)
     {
-        cv.qk* original = ptr;
         var constructed = false;
         try
         {
@@ -433,22 +423,20 @@ internal partial class Module1
         finally
         {
             if (!constructed) {
-                delete(original, ptr);
+                delete(ptr, ptr);
             }
         }
         
     }
     internal static unsafe std._Nonscalar_ptr_iterator_tag brx(cv.qk* first, cv.qk* last)
     {
-        std._Nonscalar_ptr_iterator_tag ret = default(std._Nonscalar_ptr_iterator_tag);
-        return ret;
+        return default;
     }
     /// <summary>
     /// Copies two floats into ptr under the same cleanup rule as bqx.
     /// </summary>
     internal static unsafe void bry(std.rt* allocator, cv.ju* ptr, cv.ju* val)
     {
-        cv.ju* original = ptr;
         var constructed = false;
         try
         {
@@ -461,7 +449,7 @@ internal partial class Module1
         finally
         {
             if (!constructed) {
-                delete(original, ptr);
+                delete(ptr, ptr);
             }
         }
         
@@ -472,7 +460,6 @@ internal partial class Module1
     }
     internal static unsafe void bsa(std.rt* allocator, cv.ju* ptr, cv.ju* val)
     {
-        cv.ju* original = ptr;
         var constructed = false;
         try
         {
@@ -485,7 +472,7 @@ internal partial class Module1
         finally
         {
             if (!constructed) {
-                delete(original, ptr);
+                delete(ptr, ptr);
             }
         }
         
@@ -496,7 +483,6 @@ internal partial class Module1
     }
     internal static unsafe void bsc(std.rt* allocator, cv.ju* ptr, cv.ju* val)
     {
-        cv.ju* original = ptr;
         var constructed = false;
         try
         {
@@ -509,39 +495,37 @@ internal partial class Module1
         finally
         {
             if (!constructed) {
-                delete(original, ptr);
+                delete(ptr, ptr);
             }
         }
         
     }
     internal static unsafe std._Nonscalar_ptr_iterator_tag bsd(cv.ju* first, cv.ju* last)
     {
-        std._Nonscalar_ptr_iterator_tag ret = default(std._Nonscalar_ptr_iterator_tag);
-        return ret;
+        return default;
     }
     internal static unsafe std.Point2fVector* bse(std.Point2fVector* arg)
     {
         return arg;
     }
     /// <summary>
-    /// ayr fills ptr from val. If ayr throws, delete(original, ptr) runs before the exception
+    /// ayr fills ptr from val. If ayr throws, delete(ptr, ptr) runs before the exception
     /// continues.
     /// </summary>
     internal static unsafe void bsf(std.Point2fVectorAllocator* allocator, std.Point2fVector* ptr, std.Point2fVector* val)
     {
-        std.Point2fVector* original = ptr;
         var constructed = false;
         try
         {
             if (ptr != null) {
-                ayr((std.Point2fVector*)ptr,(std.Point2fVector*)val);
+                ayr(ptr, val);
             }
             constructed = true;
         }
         finally
         {
             if (!constructed) {
-                delete(original, ptr);
+                delete(ptr, ptr);
             }
         }
         
@@ -552,19 +536,18 @@ internal partial class Module1
     }
     internal static unsafe void bsh(std.Point2fVectorAllocator* allocator, std.Point2fVector* ptr, std.Point2fVector* val)
     {
-        std.Point2fVector* original = ptr;
         var constructed = false;
         try
         {
             if (ptr != null) {
-                ayr((std.Point2fVector*)ptr,(std.Point2fVector*)val);
+                ayr(ptr, val);
             }
             constructed = true;
         }
         finally
         {
             if (!constructed) {
-                delete(original, ptr);
+                delete(ptr, ptr);
             }
         }
         
@@ -574,7 +557,6 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void bsi(std.Point2fAllocator* allocator, cv.Point2f* ptr, cv.Point2f* val)
     {
-        cv.Point2f* original = ptr;
         var constructed = false;
         try
         {
@@ -587,7 +569,7 @@ internal partial class Module1
         finally
         {
             if (!constructed) {
-                delete(original, ptr);
+                delete(ptr, ptr);
             }
         }
         
@@ -609,7 +591,6 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void bsp(std.FloatAllocator* allocator, float* ptr, float* val)
     {
-        float* original = ptr;
         var constructed = false;
         try
         {
@@ -621,7 +602,7 @@ internal partial class Module1
         finally
         {
             if (!constructed) {
-                delete(original, ptr);
+                delete(ptr, ptr);
             }
         }
         
@@ -654,16 +635,14 @@ internal partial class Module1
     }
     internal static unsafe std._Nonscalar_ptr_iterator_tag bst(cv.jw* first, cv.jw* last)
     {
-        std._Nonscalar_ptr_iterator_tag ret = default(std._Nonscalar_ptr_iterator_tag);
-        return ret;
+        return default;
     }
     internal static unsafe void bop(cv.jw* _First, cv.jw* _Last, std.qw* _Al, std._Nonscalar_ptr_iterator_tag tag)
     {
     }
     internal static unsafe std._Nonscalar_ptr_iterator_tag bsu(Answer_* first, Answer_* last)
     {
-        std._Nonscalar_ptr_iterator_tag ret = default(std._Nonscalar_ptr_iterator_tag);
-        return ret;
+        return default;
     }
     /// <summary>
     /// Runs agp on each 88-byte element from _First up to, but not including, _Last. An empty range
@@ -682,16 +661,14 @@ internal partial class Module1
     }
     internal static unsafe std._Nonscalar_ptr_iterator_tag bsv(cv.Point* first, cv.Point* last)
     {
-        std._Nonscalar_ptr_iterator_tag ret = default(std._Nonscalar_ptr_iterator_tag);
-        return ret;
+        return default;
     }
     internal static unsafe void bor(cv.Point* _First, cv.Point* _Last, std.PointWrapAlloc* _Al, std._Nonscalar_ptr_iterator_tag tag)
     {
     }
     internal static unsafe std._Nonscalar_ptr_iterator_tag bsw(std.PointVector* first, std.PointVector* last)
     {
-        std._Nonscalar_ptr_iterator_tag ret = default(std._Nonscalar_ptr_iterator_tag);
-        return ret;
+        return default;
     }
     /// <summary>
     /// Runs bbc on each 12-byte element under the same range rule as boq.
@@ -721,8 +698,7 @@ internal partial class Module1
     }
     internal static unsafe std._Nonscalar_ptr_iterator_tag bsy(cv.Mat* first, cv.Mat* last)
     {
-        std._Nonscalar_ptr_iterator_tag ret = default(std._Nonscalar_ptr_iterator_tag);
-        return ret;
+        return default;
     }
     internal static unsafe void bow(cv.Mat* _First, cv.Mat* _Last, std.MatWrapAlloc* _Al, std._Nonscalar_ptr_iterator_tag tag)
     {
@@ -776,8 +752,7 @@ internal partial class Module1
     }
     internal static unsafe std._Nonscalar_ptr_iterator_tag btf(std.Point2fVector* first, std.Point2fVector* last)
     {
-        std._Nonscalar_ptr_iterator_tag ret = default(std._Nonscalar_ptr_iterator_tag);
-        return ret;
+        return default;
     }
     /// <summary>
     /// Runs bcv on each 12-byte element under the same range rule as boq.
@@ -798,8 +773,7 @@ internal partial class Module1
     }
     internal static unsafe std._Nonscalar_ptr_iterator_tag bth(cv.Point2f* first, cv.Point2f* last)
     {
-        std._Nonscalar_ptr_iterator_tag ret = default(std._Nonscalar_ptr_iterator_tag);
-        return ret;
+        return default;
     }
     internal static unsafe void bpf(cv.Point2f* _First, cv.Point2f* _Last, std.Point2fWrapAlloc* _Al, std._Nonscalar_ptr_iterator_tag tag)
     {
@@ -810,8 +784,7 @@ internal partial class Module1
     }
     internal static unsafe std._Nonscalar_ptr_iterator_tag btj(PartitionData* first, PartitionData* last)
     {
-        std._Nonscalar_ptr_iterator_tag ret = default(std._Nonscalar_ptr_iterator_tag);
-        return ret;
+        return default;
     }
     /// <summary>
     /// Runs avv on each 104-byte element under the same range rule as boq.
@@ -845,7 +818,6 @@ internal partial class Module1
     }
     internal static unsafe void bto(std.qu* allocator, cv.jw* ptr, cv.jw* _Val)
     {
-        cv.jw* original = ptr;
         var constructed = false;
         try
         {
@@ -860,33 +832,31 @@ internal partial class Module1
         finally
         {
             if (!constructed) {
-                delete(original, ptr);
+                delete(ptr, ptr);
             }
         }
         
     }
     internal static unsafe void btq(std.PointVectorAllocator* allocator, std.PointVector* ptr, std.PointVector* _Val)
     {
-        std.PointVector* original = ptr;
         var constructed = false;
         try
         {
             if (ptr != null) {
-                axj((std.PointVector*)ptr,(std.PointVector*)_Val);
+                axj(ptr, _Val);
             }
             constructed = true;
         }
         finally
         {
             if (!constructed) {
-                delete(original, ptr);
+                delete(ptr, ptr);
             }
         }
         
     }
     internal static unsafe void btr(std.ro* allocator, cv.qk* ptr, cv.qk* _Val)
     {
-        cv.qk* original = ptr;
         var constructed = false;
         try
         {
@@ -901,14 +871,13 @@ internal partial class Module1
         finally
         {
             if (!constructed) {
-                delete(original, ptr);
+                delete(ptr, ptr);
             }
         }
         
     }
     internal static unsafe void bts(std.rt* allocator, cv.ju* ptr, cv.ju* _Val)
     {
-        cv.ju* original = ptr;
         var constructed = false;
         try
         {
@@ -921,26 +890,25 @@ internal partial class Module1
         finally
         {
             if (!constructed) {
-                delete(original, ptr);
+                delete(ptr, ptr);
             }
         }
         
     }
     internal static unsafe void btt(std.Point2fVectorAllocator* allocator, std.Point2fVector* ptr, std.Point2fVector* _Val)
     {
-        std.Point2fVector* original = ptr;
         var constructed = false;
         try
         {
             if (ptr != null) {
-                ayr((std.Point2fVector*)ptr,(std.Point2fVector*)_Val);
+                ayr(ptr, _Val);
             }
             constructed = true;
         }
         finally
         {
             if (!constructed) {
-                delete(original, ptr);
+                delete(ptr, ptr);
             }
         }
         
@@ -956,12 +924,12 @@ internal partial class Module1
     {
         // Counts 4-byte elements between the positions held in the first word of each argument:
         // 0x1010 and 0x1000 give 4. The result is negative when self holds the lower position.
-        return (int)((int)(((int)(*(int*)(self))) - ((int)(*(int*)(_Right)))) / 4);
+        return (*(int*)self - *(int*)_Right) / 4;
     }
     internal static unsafe int btx(std.pu* self, std.px* _Right)
     {
         // Same count as btw.
-        return (int)((int)(((int)(*(int*)(self))) - ((int)(*(int*)(_Right)))) / 4);
+        return (*(int*)self - *(int*)_Right) / 4;
     }
     /// <summary>
     /// Returns the determinant of the row-major 3x3 float matrix m by expanding along the first
@@ -983,12 +951,12 @@ internal partial class Module1
     internal static unsafe int btz(std.ir* self, std.ir* _Right)
     {
         // Same count as btw.
-        return (int)((int)(((int)(*(int*)(self))) - ((int)(*(int*)(_Right)))) / 4);
+        return (*(int*)self - *(int*)_Right) / 4;
     }
     internal static unsafe int bua(std.px* self, std.px* _Right)
     {
         // Same count as btw.
-        return (int)((int)(((int)(*(int*)(self))) - ((int)(*(int*)(_Right)))) / 4);
+        return (*(int*)self - *(int*)_Right) / 4;
     }
     /// <summary>
     /// Copies the word at offset 0 of self into result. buc copies the word at offset 4 instead.
@@ -1000,7 +968,7 @@ internal partial class Module1
     }
     internal static unsafe std.PointVectorIterator* buc(std.PointVector* self, std.PointVectorIterator* result)
     {
-        *(int*)((int)result) = *(int*)((int)self+4);
+        *(int*)(result) = *(int*)((int)self+4);
         return result;
     }
     internal static unsafe std.PointWrapAlloc* bue(std.PointWrapAlloc* self, std.PointWrapAlloc* result)
@@ -1017,7 +985,7 @@ internal partial class Module1
     }
     internal static unsafe std.Point2fVectorIterator* bug(std.Point2fVector* self, std.Point2fVectorIterator* result)
     {
-        *(int*)((int)result) = *(int*)((int)self+4);
+        *(int*)(result) = *(int*)((int)self+4);
         return result;
     }
     internal static unsafe std.Point2fWrapAlloc* bui(std.Point2fWrapAlloc* self, std.Point2fWrapAlloc* result)
@@ -1108,7 +1076,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe cv.Matx33f* bur(cv.Matx33f* self, float alpha)
     {
-        *(float*)((int)self) = alpha;
+        *(float*)(self) = alpha;
         *(float*)((int)self+4) = alpha;
         *(float*)((int)self+8) = alpha;
         *(float*)((int)self+12) = alpha;
