@@ -29,7 +29,7 @@ internal partial class Module1
     /// <summary>
     /// Zeroes four doubles, 32 bytes from self.
     /// </summary>
-    internal static unsafe cv.Scalar* apa(cv.Scalar* self)
+    internal static unsafe cv.Scalar* Scalar(cv.Scalar* self)
     {
         *(double*)(self) = 0.0;
         *(double*)((int)self+8) = 0.0;
@@ -44,19 +44,19 @@ internal partial class Module1
     /// <summary>
     /// vals must hold at least two floats.
     /// </summary>
-    internal static unsafe cv.Vec2f* bqk(cv.Vec2f* self, float* vals)
+    internal static unsafe cv.Vec2f* Vec2f(cv.Vec2f* self, float* vals)
     {
         *(float*)(self) = *(float*)(vals);
         *(float*)((int)self+4) = *(float*)((int)vals+4);
         return self;
     }
-    internal static unsafe cv.Vec2f* bqk(cv.Vec2f* self, float v0, float v1)
+    internal static unsafe cv.Vec2f* Vec2f(cv.Vec2f* self, float v0, float v1)
     {
         *(float*)(self) = v0;
         *(float*)((int)self+4) = v1;
         return self;
     }
-    internal static unsafe cv.Vec4f* bql(cv.Vec4f* self)
+    internal static unsafe cv.Vec4f* Vec4f(cv.Vec4f* self)
     {
         *(float*)(self) = 0F;
         *(float*)((int)self+4) = 0F;
@@ -64,7 +64,7 @@ internal partial class Module1
         *(float*)((int)self+12) = 0F;
         return self;
     }
-    internal static unsafe cv.Vec3f* aqo(cv.Vec3f* self, float v0, float v1, float v2)
+    internal static unsafe cv.Vec3f* Vec3f(cv.Vec3f* self, float v0, float v1, float v2)
     {
         *(float*)(self) = v0;
         *(float*)((int)self+4) = v1;
@@ -74,7 +74,7 @@ internal partial class Module1
     /// <summary>
     /// Copies all nine floats, 36 bytes, so vals must hold at least nine.
     /// </summary>
-    internal static unsafe cv.Matx33f* bqm(cv.Matx33f* self, float* vals)
+    internal static unsafe cv.Matx33f* Matx33f(cv.Matx33f* self, float* vals)
     {
         *(float*)(self) = *(float*)(vals);
         *(float*)((int)self+4) = *(float*)((int)vals+4);
@@ -90,7 +90,7 @@ internal partial class Module1
     /// <summary>
     /// Sets all nine entries of the 3x3 matrix to zero.
     /// </summary>
-    internal static unsafe cv.Matx33f* bqm(cv.Matx33f* self)
+    internal static unsafe cv.Matx33f* Matx33f(cv.Matx33f* self)
     {
         *(float*)(self) = 0F;
         *(float*)((int)self+4) = 0F;
@@ -138,7 +138,7 @@ internal partial class Module1
     /// <summary>
     /// vals must hold at least four ints.
     /// </summary>
-    internal static unsafe cv.Vec4i* bqq(cv.Vec4i* self, int* vals)
+    internal static unsafe cv.Vec4i* Vec4i(cv.Vec4i* self, int* vals)
     {
         *(int*)(self) = *(int*)(vals);
         *(int*)((int)self+4) = *(int*)((int)vals+4);
@@ -146,7 +146,7 @@ internal partial class Module1
         *(int*)((int)self+12) = *(int*)((int)vals+12);
         return self;
     }
-    internal static unsafe cv.Point3f* bqs(cv.Point3f* self, float _x, float _y, float _z)
+    internal static unsafe cv.Point3f* Point3f(cv.Point3f* self, float _x, float _y, float _z)
     {
         *(float*)(self) = _x;
         *(float*)((int)self+4) = _y;
@@ -223,17 +223,17 @@ internal partial class Module1
         }
         
     }
-    internal static unsafe void brc(std.IntAllocator* allocator, int* ptr)
+    internal static unsafe void destroy(std.IntAllocator* allocator, int* ptr)
     {
     }
     /// <summary>
     /// Neither pointer is read. The returned tag carries no data beyond its type.
     /// </summary>
-    internal static unsafe std._Scalar_ptr_iterator_tag brd(int* first, int* last)
+    internal static unsafe std._Scalar_ptr_iterator_tag _Ptr_cat(int* first, int* last)
     {
         return default;
     }
-    internal static unsafe int* bmz(int* _First, int* _Last, int* _Dest, std._Scalar_ptr_iterator_tag tag)
+    internal static unsafe int* _Copy_impl(int* _First, int* _Last, int* _Dest, std._Scalar_ptr_iterator_tag tag)
     {
         // Addresses pass through int, so this arithmetic holds only where pointers fit in 32 bits.
         // The span is rounded down to whole 4-byte ints: 0x1000 to 0x100C gives 12 bytes, or three
@@ -308,7 +308,7 @@ internal partial class Module1
     /// <summary>
     /// Copies two ints into ptr under the same cleanup rule as bqx.
     /// </summary>
-    internal static unsafe void bro(std.PointAllocator* allocator, cv.Point* ptr, cv.Point* val)
+    internal static unsafe void construct(std.PointAllocator* allocator, cv.Point* ptr, cv.Point* val)
     {
         var constructed = false;
         try
@@ -332,8 +332,8 @@ internal partial class Module1
         return arg;
     }
     /// <summary>
-    /// axj fills ptr from val. If axj throws, delete(ptr, ptr) runs before the exception
-    /// continues.
+    /// PointVector's copy constructor fills ptr from val. If it throws, delete(ptr, ptr) runs
+    /// before the exception continues.
     /// </summary>
     internal static unsafe void brq(std.PointVectorAllocator* allocator, std.PointVector* ptr, std.PointVector* val)
     {
@@ -341,7 +341,7 @@ internal partial class Module1
         try
         {
             if (ptr != null) {
-                axj(ptr, val);
+                PointVector(ptr, val);
             }
             constructed = true;
         }
@@ -363,7 +363,7 @@ internal partial class Module1
         try
         {
             if (ptr != null) {
-                axj(ptr, val);
+                PointVector(ptr, val);
             }
             constructed = true;
         }
@@ -428,7 +428,7 @@ internal partial class Module1
         }
         
     }
-    internal static unsafe std._Nonscalar_ptr_iterator_tag brx(cv.qk* first, cv.qk* last)
+    internal static unsafe std._Nonscalar_ptr_iterator_tag _Ptr_cat(cv.qk* first, cv.qk* last)
     {
         return default;
     }
@@ -500,7 +500,7 @@ internal partial class Module1
         }
         
     }
-    internal static unsafe std._Nonscalar_ptr_iterator_tag bsd(cv.ju* first, cv.ju* last)
+    internal static unsafe std._Nonscalar_ptr_iterator_tag _Ptr_cat(cv.ju* first, cv.ju* last)
     {
         return default;
     }
@@ -509,8 +509,8 @@ internal partial class Module1
         return arg;
     }
     /// <summary>
-    /// ayr fills ptr from val. If ayr throws, delete(ptr, ptr) runs before the exception
-    /// continues.
+    /// Point2fVector's copy constructor fills ptr from val. If it throws, delete(ptr, ptr) runs
+    /// before the exception continues.
     /// </summary>
     internal static unsafe void bsf(std.Point2fVectorAllocator* allocator, std.Point2fVector* ptr, std.Point2fVector* val)
     {
@@ -518,7 +518,7 @@ internal partial class Module1
         try
         {
             if (ptr != null) {
-                ayr(ptr, val);
+                Point2fVector(ptr, val);
             }
             constructed = true;
         }
@@ -540,7 +540,7 @@ internal partial class Module1
         try
         {
             if (ptr != null) {
-                ayr(ptr, val);
+                Point2fVector(ptr, val);
             }
             constructed = true;
         }
@@ -555,7 +555,7 @@ internal partial class Module1
     /// <summary>
     /// Copies two floats into ptr under the same cleanup rule as bqx.
     /// </summary>
-    internal static unsafe void bsi(std.Point2fAllocator* allocator, cv.Point2f* ptr, cv.Point2f* val)
+    internal static unsafe void construct(std.Point2fAllocator* allocator, cv.Point2f* ptr, cv.Point2f* val)
     {
         var constructed = false;
         try
@@ -630,17 +630,17 @@ internal partial class Module1
     /// <summary>
     /// Does nothing for any range; no element is visited.
     /// </summary>
-    internal static unsafe void boo(int* _First, int* _Last, std.IntWrapAlloc* _Al, std._Scalar_ptr_iterator_tag tag)
+    internal static unsafe void _Destroy_range(int* _First, int* _Last, std.IntWrapAlloc* _Al, std._Scalar_ptr_iterator_tag tag)
     {
     }
-    internal static unsafe std._Nonscalar_ptr_iterator_tag bst(cv.jw* first, cv.jw* last)
+    internal static unsafe std._Nonscalar_ptr_iterator_tag _Ptr_cat(cv.jw* first, cv.jw* last)
     {
         return default;
     }
-    internal static unsafe void bop(cv.jw* _First, cv.jw* _Last, std.qw* _Al, std._Nonscalar_ptr_iterator_tag tag)
+    internal static unsafe void _Destroy_range(cv.jw* _First, cv.jw* _Last, std.qw* _Al, std._Nonscalar_ptr_iterator_tag tag)
     {
     }
-    internal static unsafe std._Nonscalar_ptr_iterator_tag bsu(Answer_* first, Answer_* last)
+    internal static unsafe std._Nonscalar_ptr_iterator_tag _Ptr_cat(Answer_* first, Answer_* last)
     {
         return default;
     }
@@ -649,7 +649,7 @@ internal partial class Module1
     /// does nothing. The loop stops only on equality, so _Last must be a whole number of strides
     /// past _First.
     /// </summary>
-    internal static unsafe void boq(Answer_* _First, Answer_* _Last, std.AnswerWrapAlloc* _Al, std._Nonscalar_ptr_iterator_tag tag)
+    internal static unsafe void _Destroy_range(Answer_* _First, Answer_* _Last, std.AnswerWrapAlloc* _Al, std._Nonscalar_ptr_iterator_tag tag)
     {
         if (_First != _Last) {
             do {
@@ -659,21 +659,22 @@ internal partial class Module1
         }
         
     }
-    internal static unsafe std._Nonscalar_ptr_iterator_tag bsv(cv.Point* first, cv.Point* last)
+    internal static unsafe std._Nonscalar_ptr_iterator_tag _Ptr_cat(cv.Point* first, cv.Point* last)
     {
         return default;
     }
-    internal static unsafe void bor(cv.Point* _First, cv.Point* _Last, std.PointWrapAlloc* _Al, std._Nonscalar_ptr_iterator_tag tag)
+    internal static unsafe void _Destroy_range(cv.Point* _First, cv.Point* _Last, std.PointWrapAlloc* _Al, std._Nonscalar_ptr_iterator_tag tag)
     {
     }
-    internal static unsafe std._Nonscalar_ptr_iterator_tag bsw(std.PointVector* first, std.PointVector* last)
+    internal static unsafe std._Nonscalar_ptr_iterator_tag _Ptr_cat(std.PointVector* first, std.PointVector* last)
     {
         return default;
     }
     /// <summary>
-    /// Runs bbc on each 12-byte element under the same range rule as boq.
+    /// Runs bbc on each 12-byte element under the same range rule as
+    /// Answer_'s _Destroy_range.
     /// </summary>
-    internal static unsafe void bos(std.PointVector* _First, std.PointVector* _Last, std.PointVectorWrapAlloc* _Al, std._Nonscalar_ptr_iterator_tag tag)
+    internal static unsafe void _Destroy_range(std.PointVector* _First, std.PointVector* _Last, std.PointVectorWrapAlloc* _Al, std._Nonscalar_ptr_iterator_tag tag)
     {
         if (_First != _Last) {
             do {
@@ -683,35 +684,36 @@ internal partial class Module1
         }
         
     }
-    internal static unsafe void bot(cv.qk* _First, cv.qk* _Last, std.rq* _Al, std._Nonscalar_ptr_iterator_tag tag)
+    internal static unsafe void _Destroy_range(cv.qk* _First, cv.qk* _Last, std.rq* _Al, std._Nonscalar_ptr_iterator_tag tag)
     {
     }
-    internal static unsafe void bou(cv.ju* _First, cv.ju* _Last, std.rv* _Al, std._Nonscalar_ptr_iterator_tag tag)
+    internal static unsafe void _Destroy_range(cv.ju* _First, cv.ju* _Last, std.rv* _Al, std._Nonscalar_ptr_iterator_tag tag)
     {
     }
-    internal static unsafe int* bsx(int* _First, int* _Last, int* _Dest, std.IntWrapAlloc* _Al)
+    internal static unsafe int* _Uninitialized_copy(int* _First, int* _Last, int* _Dest, std.IntWrapAlloc* _Al)
     {
-        // Same span rule as bmz. memmove returns _Dest, so the result is again just past the last
-        // int written.
+        // Same span rule as _Copy_impl. memmove returns _Dest, so the result is again just past the
+        // last int written.
         uint byteCount = (uint)(((int)_Last - (int)_First) >> 2 << 2);
         return (int*)((int)memmove((void*)_Dest, (void*)_First, byteCount) + (int)byteCount);
     }
-    internal static unsafe std._Nonscalar_ptr_iterator_tag bsy(cv.Mat* first, cv.Mat* last)
+    internal static unsafe std._Nonscalar_ptr_iterator_tag _Ptr_cat(cv.Mat* first, cv.Mat* last)
     {
         return default;
     }
-    internal static unsafe void bow(cv.Mat* _First, cv.Mat* _Last, std.MatWrapAlloc* _Al, std._Nonscalar_ptr_iterator_tag tag)
+    internal static unsafe void _Destroy_range(cv.Mat* _First, cv.Mat* _Last, std.MatWrapAlloc* _Al, std._Nonscalar_ptr_iterator_tag tag)
     {
         if (_First != _Last) {
             // Each element is 56 bytes. _Cur tracks the word at offset 44 inside the current
             // element, so the element itself begins 44 bytes before _Cur.
             cv.Mat* _Cur = (cv.Mat*)((int)_First+44);
             do {
-                // asj runs on the element start before that element's word at offset 44 is
+                // release runs on the element start before that element's word at offset 44 is
                 // examined.
-                asj((cv.Mat*)((int)_Cur-44));
-                // The word at offset 44 goes to fastFree only when it differs from the address of
-                // offset 48 in the same element. When it points there, nothing is passed to fastFree.
+                release((cv.Mat*)((int)_Cur-44));
+                // The word at offset 44 goes to fastFree only when it differs from the address
+                // of offset 48 in the same element. When it points there, nothing is passed to
+                // fastFree.
                 int buffer = *(int*)_Cur;
                 if (buffer != (int)_Cur+4) {
                     fastFree((void*)buffer);
@@ -724,40 +726,42 @@ internal partial class Module1
         
     }
     /// <summary>
-    /// Forwards to byr with a zero and a default tag, and returns byr's result unchanged.
+    /// Forwards to _Uninit_copy with a zero and a default tag, and returns _Uninit_copy's result
+    /// unchanged.
     /// </summary>
-    internal static unsafe cv.jw* bsz(cv.jw* _First, cv.jw* _Last, cv.jw* _Dest, std.qw* _Al)
+    internal static unsafe cv.jw* _Uninitialized_copy(cv.jw* _First, cv.jw* _Last, cv.jw* _Dest, std.qw* _Al)
     {
-        return byr(_First, _Last, _Dest, _Al, 0, default(std._Nonscalar_ptr_iterator_tag));
+        return _Uninit_copy(_First, _Last, _Dest, _Al, 0, default(std._Nonscalar_ptr_iterator_tag));
     }
-    internal static unsafe Answer_* bta(Answer_* _First, Answer_* _Last, Answer_* _Dest, std.AnswerWrapAlloc* _Al)
+    internal static unsafe Answer_* _Uninitialized_copy(Answer_* _First, Answer_* _Last, Answer_* _Dest, std.AnswerWrapAlloc* _Al)
     {
-        return byt(_First, _Last, _Dest, _Al, 0, default(std._Nonscalar_ptr_iterator_tag));
+        return _Uninit_copy(_First, _Last, _Dest, _Al, 0, default(std._Nonscalar_ptr_iterator_tag));
     }
-    internal static unsafe cv.Point* btb(cv.Point* _First, cv.Point* _Last, cv.Point* _Dest, std.PointWrapAlloc* _Al)
+    internal static unsafe cv.Point* _Uninitialized_copy(cv.Point* _First, cv.Point* _Last, cv.Point* _Dest, std.PointWrapAlloc* _Al)
     {
-        return byv(_First, _Last, _Dest, _Al, 0, default(std._Nonscalar_ptr_iterator_tag));
+        return _Uninit_copy(_First, _Last, _Dest, _Al, 0, default(std._Nonscalar_ptr_iterator_tag));
     }
-    internal static unsafe std.PointVector* btc(std.PointVector* _First, std.PointVector* _Last, std.PointVector* _Dest, std.PointVectorWrapAlloc* _Al)
+    internal static unsafe std.PointVector* _Uninitialized_copy(std.PointVector* _First, std.PointVector* _Last, std.PointVector* _Dest, std.PointVectorWrapAlloc* _Al)
     {
-        return byx(_First, _Last, _Dest, _Al, 0, default(std._Nonscalar_ptr_iterator_tag));
+        return _Uninit_copy(_First, _Last, _Dest, _Al, 0, default(std._Nonscalar_ptr_iterator_tag));
     }
-    internal static unsafe cv.qk* btd(cv.qk* _First, cv.qk* _Last, cv.qk* _Dest, std.rq* _Al)
+    internal static unsafe cv.qk* _Uninitialized_copy(cv.qk* _First, cv.qk* _Last, cv.qk* _Dest, std.rq* _Al)
     {
-        return byz(_First, _Last, _Dest, _Al, 0, default(std._Nonscalar_ptr_iterator_tag));
+        return _Uninit_copy(_First, _Last, _Dest, _Al, 0, default(std._Nonscalar_ptr_iterator_tag));
     }
-    internal static unsafe cv.ju* bte(cv.ju* _First, cv.ju* _Last, cv.ju* _Dest, std.rv* _Al)
+    internal static unsafe cv.ju* _Uninitialized_copy(cv.ju* _First, cv.ju* _Last, cv.ju* _Dest, std.rv* _Al)
     {
-        return bzb(_First, _Last, _Dest, _Al, 0, default(std._Nonscalar_ptr_iterator_tag));
+        return _Uninit_copy(_First, _Last, _Dest, _Al, 0, default(std._Nonscalar_ptr_iterator_tag));
     }
-    internal static unsafe std._Nonscalar_ptr_iterator_tag btf(std.Point2fVector* first, std.Point2fVector* last)
+    internal static unsafe std._Nonscalar_ptr_iterator_tag _Ptr_cat(std.Point2fVector* first, std.Point2fVector* last)
     {
         return default;
     }
     /// <summary>
-    /// Runs bcv on each 12-byte element under the same range rule as boq.
+    /// Runs bcv on each 12-byte element under the same range rule as
+    /// Answer_'s _Destroy_range.
     /// </summary>
-    internal static unsafe void bpd(std.Point2fVector* _First, std.Point2fVector* _Last, std.Point2fVectorWrapAlloc* _Al, std._Nonscalar_ptr_iterator_tag tag)
+    internal static unsafe void _Destroy_range(std.Point2fVector* _First, std.Point2fVector* _Last, std.Point2fVectorWrapAlloc* _Al, std._Nonscalar_ptr_iterator_tag tag)
     {
         if (_First != _Last) {
             do {
@@ -767,29 +771,30 @@ internal partial class Module1
         }
         
     }
-    internal static unsafe std.Point2fVector* btg(std.Point2fVector* _First, std.Point2fVector* _Last, std.Point2fVector* _Dest, std.Point2fVectorWrapAlloc* _Al)
+    internal static unsafe std.Point2fVector* _Uninitialized_copy(std.Point2fVector* _First, std.Point2fVector* _Last, std.Point2fVector* _Dest, std.Point2fVectorWrapAlloc* _Al)
     {
-        return bze(_First, _Last, _Dest, _Al, 0, default(std._Nonscalar_ptr_iterator_tag));
+        return _Uninit_copy(_First, _Last, _Dest, _Al, 0, default(std._Nonscalar_ptr_iterator_tag));
     }
-    internal static unsafe std._Nonscalar_ptr_iterator_tag bth(cv.Point2f* first, cv.Point2f* last)
+    internal static unsafe std._Nonscalar_ptr_iterator_tag _Ptr_cat(cv.Point2f* first, cv.Point2f* last)
     {
         return default;
     }
-    internal static unsafe void bpf(cv.Point2f* _First, cv.Point2f* _Last, std.Point2fWrapAlloc* _Al, std._Nonscalar_ptr_iterator_tag tag)
+    internal static unsafe void _Destroy_range(cv.Point2f* _First, cv.Point2f* _Last, std.Point2fWrapAlloc* _Al, std._Nonscalar_ptr_iterator_tag tag)
     {
     }
-    internal static unsafe cv.Point2f* bti(cv.Point2f* _First, cv.Point2f* _Last, cv.Point2f* _Dest, std.Point2fWrapAlloc* _Al)
+    internal static unsafe cv.Point2f* _Uninitialized_copy(cv.Point2f* _First, cv.Point2f* _Last, cv.Point2f* _Dest, std.Point2fWrapAlloc* _Al)
     {
-        return bzh(_First, _Last, _Dest, _Al, 0, default(std._Nonscalar_ptr_iterator_tag));
+        return _Uninit_copy(_First, _Last, _Dest, _Al, 0, default(std._Nonscalar_ptr_iterator_tag));
     }
-    internal static unsafe std._Nonscalar_ptr_iterator_tag btj(PartitionData* first, PartitionData* last)
+    internal static unsafe std._Nonscalar_ptr_iterator_tag _Ptr_cat(PartitionData* first, PartitionData* last)
     {
         return default;
     }
     /// <summary>
-    /// Runs avv on each 104-byte element under the same range rule as boq.
+    /// Runs avv on each 104-byte element under the same range rule as
+    /// Answer_'s _Destroy_range.
     /// </summary>
-    internal static unsafe void bph(PartitionData* _First, PartitionData* _Last, std.PartitionDataWrapAlloc* _Al, std._Nonscalar_ptr_iterator_tag tag)
+    internal static unsafe void _Destroy_range(PartitionData* _First, PartitionData* _Last, std.PartitionDataWrapAlloc* _Al, std._Nonscalar_ptr_iterator_tag tag)
     {
         if (_First != _Last) {
             do {
@@ -799,13 +804,13 @@ internal partial class Module1
         }
         
     }
-    internal static unsafe PartitionData* btk(PartitionData* _First, PartitionData* _Last, PartitionData* _Dest, std.PartitionDataWrapAlloc* _Al)
+    internal static unsafe PartitionData* _Uninitialized_copy(PartitionData* _First, PartitionData* _Last, PartitionData* _Dest, std.PartitionDataWrapAlloc* _Al)
     {
-        return bzk(_First, _Last, _Dest, _Al, 0, default(std._Nonscalar_ptr_iterator_tag));
+        return _Uninit_copy(_First, _Last, _Dest, _Al, 0, default(std._Nonscalar_ptr_iterator_tag));
     }
-    internal static unsafe float* btl(float* _First, float* _Last, float* _Dest, std.FloatWrapAlloc* _Al)
+    internal static unsafe float* _Uninitialized_copy(float* _First, float* _Last, float* _Dest, std.FloatWrapAlloc* _Al)
     {
-        // Same span rule as bmz, applied to floats.
+        // Same span rule as _Copy_impl, applied to floats.
         uint byteCount = (uint)(((int)_Last - (int)_First) >> 2 << 2);
         return (float*)((int)memmove((void*)_Dest, (void*)_First, byteCount) + (int)byteCount);
     }
@@ -843,7 +848,7 @@ internal partial class Module1
         try
         {
             if (ptr != null) {
-                axj(ptr, _Val);
+                PointVector(ptr, _Val);
             }
             constructed = true;
         }
@@ -901,7 +906,7 @@ internal partial class Module1
         try
         {
             if (ptr != null) {
-                ayr(ptr, _Val);
+                Point2fVector(ptr, _Val);
             }
             constructed = true;
         }
@@ -959,36 +964,36 @@ internal partial class Module1
         return (*(int*)self - *(int*)_Right) / 4;
     }
     /// <summary>
-    /// Copies the word at offset 0 of self into result. buc copies the word at offset 4 instead.
+    /// Copies the word at offset 0 of self into result. end copies the word at offset 4 instead.
     /// </summary>
-    internal static unsafe std.PointVectorIterator* bub(std.PointVector* self, std.PointVectorIterator* result)
+    internal static unsafe std.PointVectorIterator* begin(std.PointVector* self, std.PointVectorIterator* result)
     {
         *(int*)(result) = *(int*)(self);
         return result;
     }
-    internal static unsafe std.PointVectorIterator* buc(std.PointVector* self, std.PointVectorIterator* result)
+    internal static unsafe std.PointVectorIterator* end(std.PointVector* self, std.PointVectorIterator* result)
     {
         *(int*)(result) = *(int*)((int)self+4);
         return result;
     }
-    internal static unsafe std.PointWrapAlloc* bue(std.PointWrapAlloc* self, std.PointWrapAlloc* result)
+    internal static unsafe std.PointWrapAlloc* select_on_container_copy_construction(std.PointWrapAlloc* self, std.PointWrapAlloc* result)
     {
         return result;
     }
     /// <summary>
-    /// Copies the word at offset 0 of self into result. bug copies the word at offset 4 instead.
+    /// Copies the word at offset 0 of self into result. end copies the word at offset 4 instead.
     /// </summary>
-    internal static unsafe std.Point2fVectorIterator* buf(std.Point2fVector* self, std.Point2fVectorIterator* result)
+    internal static unsafe std.Point2fVectorIterator* begin(std.Point2fVector* self, std.Point2fVectorIterator* result)
     {
         *(int*)(result) = *(int*)(self);
         return result;
     }
-    internal static unsafe std.Point2fVectorIterator* bug(std.Point2fVector* self, std.Point2fVectorIterator* result)
+    internal static unsafe std.Point2fVectorIterator* end(std.Point2fVector* self, std.Point2fVectorIterator* result)
     {
         *(int*)(result) = *(int*)((int)self+4);
         return result;
     }
-    internal static unsafe std.Point2fWrapAlloc* bui(std.Point2fWrapAlloc* self, std.Point2fWrapAlloc* result)
+    internal static unsafe std.Point2fWrapAlloc* select_on_container_copy_construction(std.Point2fWrapAlloc* self, std.Point2fWrapAlloc* result)
     {
         return result;
     }
@@ -998,26 +1003,26 @@ internal partial class Module1
     internal static unsafe void buk(std.px* self, std.px* other)
     {
     }
-    internal static unsafe std.PointWrapAlloc* bfe(std.PointWrapAlloc* self, std.PointAllocator* _Right)
+    internal static unsafe std.PointWrapAlloc* PointWrapAlloc(std.PointWrapAlloc* self, std.PointAllocator* _Right)
     {
         return self;
     }
-    internal static unsafe std.PointAllocator* bul(std.PointAllocator* self, std.PointAllocator* _Al)
+    internal static unsafe std.PointAllocator* PointAllocator(std.PointAllocator* self, std.PointAllocator* _Al)
     {
         return self;
     }
-    internal static unsafe std.Point2fWrapAlloc* bgy(std.Point2fWrapAlloc* self, std.Point2fAllocator* _Right)
+    internal static unsafe std.Point2fWrapAlloc* Point2fWrapAlloc(std.Point2fWrapAlloc* self, std.Point2fAllocator* _Right)
     {
         return self;
     }
-    internal static unsafe std.Point2fAllocator* bum(std.Point2fAllocator* self, std.Point2fAllocator* _Al)
+    internal static unsafe std.Point2fAllocator* Point2fAllocator(std.Point2fAllocator* self, std.Point2fAllocator* _Al)
     {
         return self;
     }
     /// <summary>
     /// Stores the address _Parg in self. _Pvector is not read.
     /// </summary>
-    internal static unsafe std.PointVectorIterator* bun(std.PointVectorIterator* self, cv.Point* _Parg, std._Container_base0* _Pvector)
+    internal static unsafe std.PointVectorIterator* PointVectorIterator(std.PointVectorIterator* self, cv.Point* _Parg, std._Container_base0* _Pvector)
     {
         *(int*)(self) = (int)_Parg;
         return self;
@@ -1025,12 +1030,12 @@ internal partial class Module1
     /// <summary>
     /// Stores the address _Parg in self. _Pvector is not read.
     /// </summary>
-    internal static unsafe std.Point2fVectorIterator* buo(std.Point2fVectorIterator* self, cv.Point2f* _Parg, std._Container_base0* _Pvector)
+    internal static unsafe std.Point2fVectorIterator* Point2fVectorIterator(std.Point2fVectorIterator* self, cv.Point2f* _Parg, std._Container_base0* _Pvector)
     {
         *(int*)(self) = (int)_Parg;
         return self;
     }
-    internal static unsafe std.PointAllocator* bup(std.PointAllocator* self, std.PointAllocator* result)
+    internal static unsafe std.PointAllocator* select_on_container_copy_construction(std.PointAllocator* self, std.PointAllocator* result)
     {
         return result;
     }
@@ -1039,7 +1044,7 @@ internal partial class Module1
     {
         return self;
     }
-    internal static unsafe std.Point2fAllocator* buq(std.Point2fAllocator* self, std.Point2fAllocator* result)
+    internal static unsafe std.Point2fAllocator* select_on_container_copy_construction(std.Point2fAllocator* self, std.Point2fAllocator* result)
     {
         return result;
     }
@@ -1051,7 +1056,7 @@ internal partial class Module1
     /// <summary>
     /// Zeroes four doubles, 32 bytes from self.
     /// </summary>
-    internal static unsafe cv.Vec4d* aqn(cv.Vec4d* self)
+    internal static unsafe cv.Vec4d* Vec4d(cv.Vec4d* self)
     {
         *(double*)(self) = 0.0;
         *(double*)((int)self+8) = 0.0;
@@ -1074,7 +1079,7 @@ internal partial class Module1
     /// <summary>
     /// Sets all nine entries to alpha, not only the diagonal.
     /// </summary>
-    internal static unsafe cv.Matx33f* bur(cv.Matx33f* self, float alpha)
+    internal static unsafe cv.Matx33f* all(cv.Matx33f* self, float alpha)
     {
         *(float*)(self) = alpha;
         *(float*)((int)self+4) = alpha;
@@ -1091,7 +1096,7 @@ internal partial class Module1
     /// Computes d = a·b, where a is a row-major 3x3 float matrix and b is a 3-vector, and returns
     /// d. With rows (1,2,3), (0,1,0), (0,0,2) and b = (1,1,1), d becomes (6,1,2).
     /// </summary>
-    internal static unsafe cv.Vec3f* bus(cv.Vec3f* d, cv.Matx33f* a, cv.Vec3f* b, cv.Matx_MatMulOp op)
+    internal static unsafe cv.Vec3f* Vec3f(cv.Vec3f* d, cv.Matx33f* a, cv.Vec3f* b, cv.Matx_MatMulOp op)
     {
         // All three components of b are read into locals before any write, so d may be the same
         // vector as b.

@@ -71,7 +71,7 @@ namespace std
     internal struct Point2fVectorIterator { }
 
     // Allocators and iterator-category tags: empty. An element type's WrapAlloc is made from its
-    // Allocator (bfe, bgy) and is the one that the range helpers take.
+    // Allocator and is the one that the range helpers take.
     [StructLayout(LayoutKind.Sequential, Size = 1)]
     internal struct gk { }
     [StructLayout(LayoutKind.Sequential, Size = 1)]

@@ -10,7 +10,7 @@ public unsafe class CopyDestroyTests
         *(std.PointVector*)((int)run + 12) = *Memory.Points(5, 6);
         var copy = (std.PointVector*)Memory.Block(24);
 
-        var end = Module1.btc(run, (std.PointVector*)((int)run + 24), copy, null);
+        var end = Module1._Uninitialized_copy(run, (std.PointVector*)((int)run + 24), copy, null);
 
         Assert.Equal((int)copy + 24, (int)end);
         for (int v = 0; v < 2; v++) {
@@ -24,7 +24,7 @@ public unsafe class CopyDestroyTests
         }
 
         var storage = *(int*)copy;
-        Module1.bos(copy, (std.PointVector*)((int)copy + 24), null, default);
+        Module1._Destroy_range(copy, (std.PointVector*)((int)copy + 24), null, default);
 
         Assert.False(Memory.Mapped((void*)storage));
         Assert.Equal(new int[6], new System.Span<int>(copy, 6).ToArray());
@@ -45,8 +45,8 @@ public unsafe class CopyDestroyTests
         var answerCopy = Memory.Block(2 * 88);
         var partitionCopy = Memory.Block(104);
 
-        Assert.Equal((int)answerCopy + 176, (int)Module1.bta((Answer_*)answers, (Answer_*)(answers + 176), (Answer_*)answerCopy, null));
-        Assert.Equal((int)partitionCopy + 104, (int)Module1.btk((PartitionData*)partitions, (PartitionData*)(partitions + 104), (PartitionData*)partitionCopy, null));
+        Assert.Equal((int)answerCopy + 176, (int)Module1._Uninitialized_copy((Answer_*)answers, (Answer_*)(answers + 176), (Answer_*)answerCopy, null));
+        Assert.Equal((int)partitionCopy + 104, (int)Module1._Uninitialized_copy((PartitionData*)partitions, (PartitionData*)(partitions + 104), (PartitionData*)partitionCopy, null));
         Assert.Equal(new System.Span<byte>(answers, 176).ToArray(), new System.Span<byte>(answerCopy, 176).ToArray());
         Assert.Equal(new System.Span<byte>(partitions, 104).ToArray(), new System.Span<byte>(partitionCopy, 104).ToArray());
     }
@@ -57,9 +57,9 @@ public unsafe class CopyDestroyTests
         var vector = Memory.Points(1, 2);
         var dest = Memory.Block(12);
 
-        Assert.Equal((int)dest, (int)Module1.btc(vector, vector, (std.PointVector*)dest, null));
-        Module1.bos(vector, vector, null, default);
-        Module1.bow((cv.Mat*)dest, (cv.Mat*)dest, null, default);
+        Assert.Equal((int)dest, (int)Module1._Uninitialized_copy(vector, vector, (std.PointVector*)dest, null));
+        Module1._Destroy_range(vector, vector, null, default);
+        Module1._Destroy_range((cv.Mat*)dest, (cv.Mat*)dest, null, default);
 
         Assert.All(new System.Span<byte>(dest, 12).ToArray(), b => Assert.Equal(0xAB, b));
         Assert.True(Memory.Mapped((void*)*(int*)vector));
@@ -94,7 +94,7 @@ public unsafe class CopyDestroyTests
         var soleData = sole[6];
         var soleStep = sole[11];
 
-        Module1.bow((cv.Mat*)mats, (cv.Mat*)(mats + 28), null, default);
+        Module1._Destroy_range((cv.Mat*)mats, (cv.Mat*)(mats + 28), null, default);
 
         Assert.Equal(1, *sharedCount);
         Assert.True(Memory.Mapped((void*)sharedData));

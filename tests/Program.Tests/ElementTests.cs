@@ -49,11 +49,11 @@ public unsafe class ElementTests
             ints[i] = i;
         }
         // 18 bytes are four whole ints; the destination overlaps the source's end.
-        var end = Module1.bmz(ints, (int*)((int)ints + 18), ints + 2, default);
+        var end = Module1._Copy_impl(ints, (int*)((int)ints + 18), ints + 2, default);
         Assert.Equal((int)(ints + 6), (int)end);
         Assert.Equal(new[] { 0, 1, 0, 1, 2, 3, 6, 7 }, new System.Span<int>(ints, 8).ToArray());
 
-        end = Module1.bsx(ints + 2, ints + 6, ints, null);
+        end = Module1._Uninitialized_copy(ints + 2, ints + 6, ints, null);
         Assert.Equal((int)(ints + 4), (int)end);
         Assert.Equal(new[] { 0, 1, 2, 3, 2, 3, 6, 7 }, new System.Span<int>(ints, 8).ToArray());
 
@@ -61,7 +61,7 @@ public unsafe class ElementTests
         for (int i = 0; i < 4; i++) {
             floats[i] = i + 0.5F;
         }
-        var floatEnd = Module1.btl(floats + 1, (float*)((int)floats + 15), floats, null);
+        var floatEnd = Module1._Uninitialized_copy(floats + 1, (float*)((int)floats + 15), floats, null);
         Assert.Equal((int)(floats + 2), (int)floatEnd);
         Assert.Equal(new[] { 1.5F, 2.5F, 2.5F, 3.5F }, new System.Span<float>(floats, 4).ToArray());
     }
@@ -77,14 +77,14 @@ public unsafe class ElementTests
         var begin = (int*)Memory.Block(4);
         var end = (int*)Memory.Block(4);
 
-        Module1.bub((std.PointVector*)vector, (std.PointVectorIterator*)begin);
-        Module1.bug((std.Point2fVector*)vector, (std.Point2fVectorIterator*)end);
+        Module1.begin((std.PointVector*)vector, (std.PointVectorIterator*)begin);
+        Module1.end((std.Point2fVector*)vector, (std.Point2fVectorIterator*)end);
         Assert.Equal((int)points, *begin);
         Assert.Equal((int)(points + 6), *end);
         Assert.Equal(6, Module1.btw((std.ay*)end, (std.ir*)begin));
         Assert.Equal(-6, Module1.bua((std.px*)begin, (std.px*)end));
 
-        Module1.bun((std.PointVectorIterator*)end, (cv.Point*)points, null);
+        Module1.PointVectorIterator((std.PointVectorIterator*)end, (cv.Point*)points, null);
         Assert.True(Module1.bqb((std.bt*)begin, (std.bt*)end));
         Assert.Equal((int)points, (int)Module1.bqc((std.bg*)end));
         Assert.True(Module1.bqv(null, null));
